@@ -1,0 +1,21 @@
+namespace Brinefen.Crm.Connect
+{
+    /// <summary>
+    /// Connection settings for online sign-in using device credentials.
+    /// </summary>
+    internal class CrmConnectionOffice365 : CrmConnectionInfo2016
+    {
+        public CrmConnectionOffice365(string serverAddress, string userName, string password, string deviceId, string devicePassword)
+        {
+            AuthenticationProvider = Microsoft.Xrm.Sdk.Client.AuthenticationProviderType.OnlineFederation;
+            ServerAddress = serverAddress;
+            UserId = userName;
+            Password = password;
+            DeviceId = deviceId;
+            DevicePassword = devicePassword;
+            
+            // Logged last, once all fields including the device credentials are set.
+            Trace.Default.Info(string.Format("New CrmConnectionOffice365({0})", GetConnectionStringSecure()));
+        }
+    }
+}

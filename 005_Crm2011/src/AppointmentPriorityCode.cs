@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+using System.CodeDom.Compiler;
+
+    /// <summary>
+    /// 'PriorityCode'.<br />
+    /// Select the priority so that preferred customers or critical issues are addressed quickly.
+    /// </summary>
+    [GeneratedCode("CrmSvcUtil", "5.0.9690.2153")]
+	[DataContract]
+	public enum AppointmentPriorityCode
+	{
+		
+		[EnumMember()]
+		Low = 0,
+		
+		[EnumMember()]
+		Normal = 1,
+		
+		[EnumMember()]
+		High = 2,
+	}

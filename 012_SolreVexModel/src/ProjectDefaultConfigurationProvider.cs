@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using Brinefen.Core;
+
+namespace SolreVex.Model
+{
+    public class ProjectDefaultConfigurationProvider : IProjectConfigurationProvider
+    {
+        ProjectConfiguration IProjectConfigurationProvider.GetConfiguration()
+        {
+            // Relative path resolves against the current directory, not necessarily the binary
+            // directory.
+            if (!File.Exists("SolreVex.DefaultTemplate.seproj"))
+            {
+                throw new FileNotFoundException("Default configuration file cannot be found in SolreVex binary directory!");
+            }
+            IProjectConfigurationProvider provider = new ProjectFileConfigurationProvider("SolreVex.DefaultTemplate.seproj");
+            ProjectConfiguration config = provider.GetConfiguration();
+            // Each configuration built from the template gets its own fresh connection id.
+            config.ConnectionId = Guid.NewGuid();
+            return config;
+        }
+
+        /// <summary>
+        /// Saving is not supported by this provider.
+        /// </summary>
+        private void save(ProjectConfiguration configuration)
+        {
+            throw new ApplicationException("Cannot save project file with default provider.");
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Input;
+
+namespace SolreVex.Shell.Commands
+{
+    /// <summary>
+    /// Command to disconnect from the CRM server
+    /// </summary>
+    class CrmDisconnectCommand : ICommand
+    {
+        readonly ShellViewModel _viewViewModel;
+        public CrmDisconnectCommand(ShellViewModel viewViewModel)
+        {
+            _viewViewModel = viewViewModel;
+        }
+        #region ICommand Members
+
+        /// <summary>
+        /// Only enabled while Connected, so Disconnect is never issued from another state.
+        /// </summary>
+        public void Execute(object view)
+        {
+            _viewViewModel.Disconnect();
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected);
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        #endregion
+    }
+}

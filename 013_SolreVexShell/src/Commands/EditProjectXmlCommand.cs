@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Windows.Input;
+
+namespace SolreVex.Shell.Commands
+{
+    /// <summary>
+    /// Opens the project file itself in the configured editor.
+    /// </summary>
+    class EditProjectXmlCommand : ICommand
+    {
+        readonly ShellViewModel _viewViewModel;
+
+        public EditProjectXmlCommand(ShellViewModel viewViewModel)
+        {
+            _viewViewModel = viewViewModel;
+        }
+
+        #region ICommand Members
+
+        public void Execute(object parameter)
+        {
+            String program = SolreVex.Shell.Properties.Settings.Default.Editor;
+            // Falls back to Notepad when the configured editor path does not exist.
+            if (!File.Exists(program))
+            {
+                program = "Notepad.exe";
+            }
+            // The path is quoted so spaces do not split it into several arguments.
+            PublicFunc.RunProcess(program,
+                "\"" + _viewViewModel.Project.Data.FilePath + "\"");
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected || _viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
+            
+        }
+
+        public event EventHandler CanExecuteChanged;
+
+        #endregion
+    }
+}

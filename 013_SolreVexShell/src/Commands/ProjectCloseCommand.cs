@@ -1,0 +1,51 @@
+using System;
+using System.Windows.Input;
+
+namespace SolreVex.Shell.Commands
+{
+    /// <summary>
+    ///     Closes the currently loaded Project.
+    /// </summary>
+    internal class ProjectCloseCommand : ICommand
+    {
+        private readonly ShellViewModel _viewViewModel;
+
+        /// <summary>
+        ///     Closes the currently loaded Project.
+        /// </summary>
+        /// <param name="viewViewModel">The <see cref="ShellViewModel" /> to use.</param>
+        public ProjectCloseCommand(ShellViewModel viewViewModel)
+        {
+            _viewViewModel = viewViewModel;
+        }
+
+        /// <summary>
+        ///     Closes the currently loaded Project.
+        /// </summary>
+        /// <param name="view">The view which is initiating the command.</param>
+        public void Execute(object view)
+        {
+            // Execute does not check CanExecute itself, so callers rely on the command binding to
+            // honour it.
+            _viewViewModel.CloseProject();
+        }
+
+        /// <summary>
+        ///     Determines whether the command can run.
+        /// </summary>
+        /// <param name="parameter"></param>
+        /// <returns></returns>
+        public bool CanExecute(object parameter)
+        {
+            // Closing is allowed only when a project is Connected or LoadedDisconnected. Every
+            // other status, including Connecting, disables the command.
+            return _viewViewModel.ProjectLoadStatus == ProjectStatus.Connected ||
+                   _viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected;
+        }
+
+        /// <summary>
+        ///     Occurs when the result of CanExecute may have changed.
+        /// </summary>
+        public event EventHandler CanExecuteChanged;
+    }
+}
