@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using Brinefen.Core;
+using SolreVex;
+using Xunit;
+
+namespace SolreVex.Tests
+{
+    public class CommonTests
+    {
+        [Fact]
+        public void MruList_KeepsMostRecentFirstBoundedAndSurvivesReload()
+        {
+            var stamp = Guid.NewGuid().ToString("N");
+            for (var i = 0; i < 10; i++) MruList.Current.Add(@"C:\p\" + stamp + i + ".seproj");
+            MruList.Current.Add(@"c:\P\" + stamp + "5.SEPROJ");
+
+            Assert.Equal(@"c:\P\" + stamp + "5.SEPROJ", MruList.Current.MostRecent);
+            var stored = IsolatedStorage.ReadFromDisc<List<string>>("SolreVex.Projects.MRU.xml");
+            Assert.Equal(8, stored.Count);
+            Assert.Equal(MruList.Current.MostRecent, stored[0]);
+            Assert.Equal(@"C:\p\" + stamp + "9.seproj", stored[1]);
+            Assert.DoesNotContain(@"C:\p\" + stamp + "5.seproj", stored);
+            Assert.DoesNotContain(@"C:\p\" + stamp + "1.seproj", stored);
+        }
+
+        [Fact]
+        public void SolreVexConfig_ReadsLikeBootstrapperAndRejectsMissingElement()
+        {
+            var file = Path.GetTempFileName();
+            const string ns = "xmlns=\"http://schemas.datacontract.org/2004/07/SolreVex\"";
+            File.WriteAllText(file, "<SolreVexConfig " + ns + "><MergeTool>merge</MergeTool><MergeToolArgs>%1 %2</MergeToolArgs><Editor>edit</Editor></SolreVexConfig>");
+            var config = new ConfigurationXmlFileProvider(file).GetConfiguration<SolreVexConfig>();
+            Assert.Equal("merge", config.MergeTool);
+            Assert.Equal("%1 %2", config.MergeToolArgs);
+            Assert.Equal("edit", config.Editor);
+
+            File.WriteAllText(file, "<SolreVexConfig " + ns + "><MergeTool>merge</MergeTool><MergeToolArgs>x</MergeToolArgs></SolreVexConfig>");
+            Assert.Throws<SerializationException>(() => new ConfigurationXmlFileProvider(file).GetConfiguration<SolreVexConfig>());
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ProjectConfiguration_RoundTripsAndKeepsDefaultsForAbsentElements()
+        {
+            var config = new ProjectConfiguration { BaseDirectory = @".\web(res)", AutoPublish = false, MappingFileName = "map.xml" };
+            config.SetKnownConnection("http://crm/org");
+            config.SetKnownConnection("HTTP://CRM/ORG");
+
+            var read = SerializationHelper.DeserializeDc<ProjectConfiguration>(SerializationHelper.SerializeDc(config));
+            Assert.Equal(@".\web_res_", read.BaseDirectory);
+            Assert.False(read.AutoPublish);
+            Assert.Equal("map.xml", read.MappingFileName);
+            Assert.Single(read.KnownOrganizations);
+            Assert.False(read.IsKnownConnection("http://other/org"));
+
+            var sparse = SerializationHelper.DeserializeDc<ProjectConfiguration>(
+                "<ProjectConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolreVex\"><BaseDirectory>web</BaseDirectory></ProjectConfiguration>");
+            Assert.True(sparse.AutoUpdate);
+            Assert.True(sparse.IncludeManaged);
+            Assert.True(sparse.IsKnownConnection("http://any/org"));
+            Assert.Throws<SerializationException>(() => SerializationHelper.DeserializeDc<ProjectConfiguration>(
+                "<ProjectConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolreVex\"><AutoUpdate>false</AutoUpdate></ProjectConfiguration>"));
+        }
+    }
+}
