@@ -76,7 +76,7 @@ namespace Brinefen.Core
         /// <summary>
         /// Deserialize and return object
         /// </summary>
-        public static T DeserializeDc<T>(string serializedObject)
+        public static T DeserializeDc<T>(this string serializedObject)
         {
             // The data contract reader matches elements in contract order and by namespace.
             // Elements out of order are not read into the object.
@@ -91,7 +91,7 @@ namespace Brinefen.Core
         /// <summary>
         /// Serialize object value using data contracts
         /// </summary>
-        public static string SerializeDc<T>(T value, IEnumerable<Type> knownTypes = null)
+        public static string SerializeDc<T>(this T value, IEnumerable<Type> knownTypes = null)
         {
             // A null knownTypes means no extra types beyond those reachable from T.
             var sb = new StringBuilder();

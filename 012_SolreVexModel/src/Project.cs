@@ -231,11 +231,11 @@ namespace SolreVex.Model
                 Trace.Default.Warn($"WebResource {workspaceItem.WebResourceName} is not customizable and will not be uploaded!");
                 return;
             }
+            // Updating is set before the request is issued, so a fast completion is not
+            // overwritten. onUpdateRequestCompleted moves the state on from here.
+            workspaceItem.SyncState = FileSyncState.Updating;
             _crmOrganization.ServerUpdateWebResource(workspaceItem.WebResourceId, workspaceItem.GetLocalFileContent64(),
                 onUpdateRequestCompleted, workspaceItem);
-            // Updating is set after the request is issued. onUpdateRequestCompleted moves the
-            // state on from here.
-            workspaceItem.SyncState = FileSyncState.Updating;
         }
 
         public void Publish(WorkspaceItem workspaceItem)
@@ -248,9 +248,9 @@ namespace SolreVex.Model
                 return;
             }
             Trace.Default.Info($"Start publish {workspaceItem.WebResourceName}");
+            workspaceItem.SyncState = FileSyncState.Publishing;
             _crmOrganization.ServerPublishWebResource(workspaceItem.WebResourceId, onPublishRequestCompleted,
                 workspaceItem);
-            workspaceItem.SyncState = FileSyncState.Publishing;
         }
 
         #endregion

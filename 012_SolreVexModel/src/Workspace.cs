@@ -129,6 +129,9 @@ namespace SolreVex.Model
             // The file is registered before writing so the observer already knows it when the
             // write event arrives.
             _fileObserver.RegisterFile(workspaceItem.FilePath);
+            // A read-only file cannot be overwritten, so ReadOnly is cleared before writing.
+            if (File.Exists(workspaceItem.FilePath))
+                removeAttribute(workspaceItem.FilePath, FileAttributes.ReadOnly);
             // Null content is written as an empty file.
             File.WriteAllText(workspaceItem.FilePath, workspaceItem.GetWebResourceContentUTF8() ?? string.Empty);
             if (fileReadOnly)

@@ -24,6 +24,10 @@ namespace SolreVex.Model {
         /// </summary>
         PendingUpdate,
         /// <summary>
+        /// an existing local file was edited and differs from the crm web resource
+        /// </summary>
+        PendingMerge,
+        /// <summary>
         /// file download in progress
         /// </summary>
         Updating,

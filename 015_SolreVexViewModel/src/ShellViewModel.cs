@@ -1,109 +1,116 @@
 using System;
-using System.ComponentModel.Composition;
-using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Prism.ViewModel;
-using SolreVex.Shell.Events;
-using System.Windows.Forms;
-using Crm2011.Framework.Core;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using Brinefen.Core.WinForm;
+using Brinefen.Crm.Connect;
+using SolreVex.Connector.Crm2011;
+using SolreVex.Model;
 
-namespace SolreVex.Shell
+namespace SolreVex.ViewModel
 {
-    /// <summary>
-    /// Exported to MEF. EventAggregator is filled by import, so it must be set before Initialize or
-    /// any status change.
-    /// </summary>
-    [Export(typeof(ShellModel))]
-    public class ShellModel : NotificationObject
+    public enum ProjectStatus
     {
-        /// <summary>
-        /// MRU file name shared by Initialize and initializeProject.
-        /// </summary>
-        public const string MruListName = @"SolreVex.Projects.MRU.xml";
-        // ReSharper disable FieldCanBeMadeReadOnly.Local
-        ProjectStatus _projectLoadStatus;
-        // ReSharper restore FieldCanBeMadeReadOnly.Local
-        private ShellView _view;
+        Closed,
+        LoadedDisconnected,
+        Connecting,
+        Connected
+    }
 
-        [Import]
-        public IEventAggregator EventAggregator { get; set; }
+    public class ShellViewModelContext : IViewModelContext
+    {
+        public SolreVexConfig ApplicationConfig { get; set; }
+    }
+
+    /// <summary>
+    /// Holds the open project and its connection. The view binds Solutions before Initialize and
+    /// hands in the workspace item list through BindWorkspaceItems.
+    /// </summary>
+    public class ShellViewModel : IViewModel
+    {
+        public enum Toolbars
+        {
+            Project,
+            Script
+        }
+
+        /// <summary>
+        /// Name the CRM client reports for this application.
+        /// </summary>
+        public const string ClientApp = "SolreVex";
+
+        ProjectStatus _projectLoadStatus;
+        BindingList<WorkspaceItem> _workspaceItems = new BindingList<WorkspaceItem>();
+        CrmSolution _currentSolution;
+        ConnectionProfile _connectionProfile;
+        bool _autoUpdate;
+        string _caption;
+        string _panel1Text;
+        string _panel2Text;
+        string _panel3Text;
+        Toolbars _activeToolbar;
+
+        public ShellViewModel()
+        {
+            Solutions = new BindingList<CrmSolution>();
+        }
+
+        public IView View { get; private set; }
+
+        public SolreVexConfig ApplicationConfig { get; private set; }
 
         public Project Project { get; private set; }
 
-        public ProjectStatus ProjectLoadStatus
-        {
-            get { return _projectLoadStatus; }
-            // Publishes on every assignment, even when the value is unchanged, and carries the
-            // current Project. Project must therefore be set before the status that describes it.
-            private set
-            {
-                _projectLoadStatus = value;
-                var projectStatusChangedEvent = EventAggregator.GetEvent<ProjectStatusChangedEvent>();
-                projectStatusChangedEvent.Publish(new ProjectStatusChangedEventArgs(value, Project));
-            }
-        }
+        public BindingList<CrmSolution> Solutions { get; }
 
-        public void Initialize(ShellView view)
+        public void Initialize(IView view, IViewModelContext viewModelContext)
         {
-            _view = view;
-            // Closed is published first so listeners start from a known state before any MRU
-            // project is opened.
+            View = view;
+            ApplicationConfig = ((ShellViewModelContext)viewModelContext).ApplicationConfig;
+            // Closed is set first so the view starts from a known state before any MRU project is
+            // opened.
             ProjectLoadStatus = ProjectStatus.Closed;
-            // UIThread delivery lets these handlers touch the view.
-            EventAggregator.GetEvent<ConnectionChangedEvent>().Subscribe(connectionChanged, ThreadOption.UIThread);
-            EventAggregator.GetEvent<MappingInformationChanged>().Subscribe(mappingInformationChanged, ThreadOption.UIThread);
-
-            var mruList = new MruList(MruListName); 
-            if (mruList.MostRecent != null)
-            {
-                OpenProject(mruList.MostRecent);
-            }
+            ActiveToolbar = Toolbars.Project;
         }
+
+        public void BindWorkspaceItems(BindingList<WorkspaceItem> workspaceItems)
+        {
+            _workspaceItems = workspaceItems;
+        }
+
+        #region Project
 
         /// <summary>
-        /// Errors while loading or connecting are logged and swallowed. Once initializeProject has
-        /// run, the previous project is already closed.
+        /// Errors while loading or connecting are logged and swallowed. The previous project is
+        /// closed before the new one loads.
         /// </summary>
-        public void OpenProject(string projectFileName)
+        public void OpenProjectFromFile(string projectFileName)
         {
             try
             {
-                var dataContract = Project.LoadFromFile(projectFileName);
-                initializeProject(dataContract);
+                CloseProject();
+                Project = new Project(_workspaceItems);
+                Project.Open(Path.GetDirectoryName(Path.GetFullPath(projectFileName)),
+                    new ProjectFileConfigurationProvider(projectFileName));
+                MruList.Current.Add(projectFileName);
+                Caption = $"SolreVex - {Project.ProjectName}";
+                Panel1Text = Project.Data.FilePath;
+                AutoUpdate = Project.Data.AutoUpdate;
+                ProjectLoadStatus = ProjectStatus.LoadedDisconnected;
 
-                // An empty clear-text connection string means none is stored, so the user is asked
-                // for one. Otherwise the connect runs through ConnectionChangedEvent, the same
-                // path as a user-entered string.
-                var cnsObj = new CrmConnectionString(dataContract.ConnectionString);
-                string cns = cnsObj.GetConnectionStringClearText();
-                if (string.IsNullOrEmpty(cns))
+                // The project remembers its profile by ConnectionId. Without a stored profile the
+                // user connects through the Connect command.
+                var profile = ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == Project.Data.ConnectionId);
+                if (profile != null)
                 {
-                    var crmConnectCommand = new Commands.CrmConnectCommand(this);
-                    crmConnectCommand.Execute(_view);
-                    // ask for connection information and then connect
-                }
-                else
-                {
-                    var connectionChangedEvent = EventAggregator.GetEvent<ConnectionChangedEvent>();
-                    connectionChangedEvent.Publish(new ConnectionChangedEventArgs(cns));
+                    Connect(profile);
                 }
             }
             catch (Exception ex)
             {
                 Trace.LogException(Trace.Default, ex);
+                CloseProject();
             }
-        }
-
-        private void initializeProject(ProjectConfiguration projectConfiguration)
-        {
-            // Closing first detaches the old project's handler and disconnects it before the field
-            // is replaced.
-            CloseProject();
-            Project = new Project(projectConfiguration);
-            Project.SynchronizationStatusChanged += projectFileSyncStatusChanged;
-            // Set after Project so the published event carries the new project.
-            ProjectLoadStatus = ProjectStatus.LoadedDisconnected;
-            var mruList = new MruList(MruListName);  
-            mruList.Add(Project.Data.FilePath);
         }
 
         public void CloseProject()
@@ -112,76 +119,194 @@ namespace SolreVex.Shell
             {
                 return;
             }
-            Project.SynchronizationStatusChanged -= projectFileSyncStatusChanged;
-            Project.Disconnect();
-            // Project is nulled before Closed is published, so that event carries null.
+            Disconnect();
+            Project.Dispose();
+            // Project is nulled before Closed is set, so listeners see no project.
             Project = null;
+            Caption = "SolreVex";
+            Panel1Text = string.Empty;
             ProjectLoadStatus = ProjectStatus.Closed;
         }
 
-        private void projectFileSyncStatusChanged(object sender, FileSyncStatusChangedEventArgs e)
-        {
-            // e.FileInfo is dereferenced here, so the event must always supply it.
-            Trace.Default.Debug("FileSync status changed {0}--> {1}", e.WebResourceName,
-                                  e.FileInfo.LastWriteTime);
-            var controlledItemStatusChanged = EventAggregator.GetEvent<ControlledItemChangedEvent>();
-            controlledItemStatusChanged.Publish(new ControlledItemChangedEventArgs(
-                e.WebResourceName, e.Enabled, e.FileName, 
-                e.Status, e.FileInfo, e.DirectoryName, e.WebResourceType));
-        }
+        #endregion
 
-        private void connectionChanged(ConnectionChangedEventArgs args)
+        #region Connection
+
+        /// <summary>
+        /// Connects the project with a connection profile, fills Solutions and remembers the
+        /// profile and the organization in the project file. A failure is logged and shown in the
+        /// connection panel.
+        /// </summary>
+        public void Connect(ConnectionProfile profile)
         {
+            if (Project == null || profile == null) return;
+            Disconnect();
+            CrmOrganization organization = null;
             try
             {
-                var cnsObj = new CrmConnectionString(args.ConnectionStringClearText);
-                // Only the secure form is kept in the project data, and it is saved before
-                // connecting.
-                Project.Data.ConnectionString = cnsObj.GetConnectionStringSecure();
-                Project.SaveToFile(Project.Data);
                 ProjectLoadStatus = ProjectStatus.Connecting;
-                // An exception from Connect lands in the catch and leaves the status
-                // LoadedDisconnected.
-                Project.Connect();
-                projectConnectionStatusChanged(null, Project);
+                Panel3Text = $"Connecting to {profile.ConnectionName}...";
+                organization = new CrmOrganization(profile.ConnectionString, ClientApp);
+                var solutions = organization.GetSolutions()
+                    .Select(s => new CrmSolution(s.Id, s.FriendlyName, s.UniqueName)).ToList();
+
+                Project.CrmOrganization = organization;
+                _connectionProfile = profile;
+                Project.Data.ConnectionId = profile.ConnectionId;
+                Project.Data.SetKnownConnection(profile.GetOrganizationUrl());
+                ProjectFileConfigurationProvider.Save(Project.Data);
+
+                foreach (var solution in solutions)
+                {
+                    Solutions.Add(solution);
+                }
+                Panel3Text = $"{profile.ConnectionName} ({profile.GetOrganizationUrl()})";
+                ProjectLoadStatus = ProjectStatus.Connected;
             }
             catch (Exception ex)
             {
-                projectConnectionStatusChanged(ex, Project);
+                Trace.LogException(Trace.Default, ex);
+                organization?.Dispose();
+                Project.CrmOrganization = null;
+                Panel3Text = $"Not connected: {ex.Message}";
+                ProjectLoadStatus = ProjectStatus.LoadedDisconnected;
             }
         }
 
-        private void mappingInformationChanged(ControlledItemChangedEventArgs obj)
+        public void Disconnect()
         {
-            // Assumes a project is open. Project is null after CloseProject.
-            Project.EnableMapping(obj.WebResourceName, obj.Enabled);
-        }
-
-        private void projectConnectionStatusChanged(Exception result, Project connectedProject)
-        {
-            // Re-enters itself on the UI thread, since ProjectLoadStatus publishes to UI
-            // listeners.
-            if (_view.InvokeRequired)
-            {
-                _view.Invoke(new MethodInvoker(
-                                 () => projectConnectionStatusChanged(result, connectedProject)));
-                return;
-            }
-            if (result == null)
-            {
-                ProjectLoadStatus = ProjectStatus.Connected;
-                // Saved again after a successful connect.
-                Project.SaveToFile(connectedProject.Data);
-                return;
-            }
+            if (Project?.CrmOrganization == null) return;
+            CurrentSolution = null;
+            Solutions.Clear();
+            var organization = Project.CrmOrganization;
+            Project.CrmOrganization = null;
+            organization.Dispose();
+            Panel3Text = "Not connected";
             ProjectLoadStatus = ProjectStatus.LoadedDisconnected;
-            Trace.LogException(Trace.Default, result);
         }
 
-        public void CloseApp()
+        /// <summary>
+        /// Connects again with the last profile and selects the solution that was selected.
+        /// </summary>
+        public void Reconnect()
         {
-            CloseProject();
-            _view.Close();
+            var profile = _connectionProfile ??
+                          ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == Project?.Data.ConnectionId);
+            var solutionId = CurrentSolution?.Id;
+            Disconnect();
+            Connect(profile);
+            CurrentSolution = Solutions.FirstOrDefault(s => s.Id == solutionId);
         }
-   }
+
+        public string GetOrganizationUrl()
+        {
+            return ProjectLoadStatus == ProjectStatus.Connected
+                ? Project.CrmOrganization.GetCrmConnectionInfo().ServerAddress
+                : null;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public ProjectStatus ProjectLoadStatus
+        {
+            get { return _projectLoadStatus; }
+            private set
+            {
+                _projectLoadStatus = value;
+                Panel2Text = value.ToString();
+                onPropertyChanged(nameof(ProjectLoadStatus));
+            }
+        }
+
+        /// <summary>
+        /// Set by the solution combo box; the project loads the solution's web resources.
+        /// </summary>
+        public CrmSolution CurrentSolution
+        {
+            get { return _currentSolution; }
+            set
+            {
+                if (ReferenceEquals(_currentSolution, value))
+                    return;
+                _currentSolution = value;
+                if (Project?.CrmOrganization != null)
+                {
+                    Project.SelectSolution(value);
+                }
+                onPropertyChanged(nameof(CurrentSolution));
+                ActiveToolbar = value == null ? Toolbars.Project : Toolbars.Script;
+            }
+        }
+
+        public bool AutoUpdate
+        {
+            get { return _autoUpdate; }
+            set
+            {
+                _autoUpdate = value;
+                onPropertyChanged(nameof(AutoUpdate));
+            }
+        }
+
+        public string Caption
+        {
+            get { return _caption; }
+            private set
+            {
+                _caption = value;
+                onPropertyChanged(nameof(Caption));
+            }
+        }
+
+        public string Panel1Text
+        {
+            get { return _panel1Text; }
+            private set
+            {
+                _panel1Text = value;
+                onPropertyChanged(nameof(Panel1Text));
+            }
+        }
+
+        public string Panel2Text
+        {
+            get { return _panel2Text; }
+            private set
+            {
+                _panel2Text = value;
+                onPropertyChanged(nameof(Panel2Text));
+            }
+        }
+
+        public string Panel3Text
+        {
+            get { return _panel3Text; }
+            private set
+            {
+                _panel3Text = value;
+                onPropertyChanged(nameof(Panel3Text));
+            }
+        }
+
+        public Toolbars ActiveToolbar
+        {
+            get { return _activeToolbar; }
+            private set
+            {
+                _activeToolbar = value;
+                onPropertyChanged(nameof(ActiveToolbar));
+            }
+        }
+
+        #endregion
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        void onPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
 }

@@ -1,12 +1,13 @@
 using System;
 using System.Windows.Input;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to toggle automatic publishing of the project
     /// </summary>
-    class AutoPublishCommand : ICommand
+    public class AutoPublishCommand : ICommand
     {
         /// <summary>
         /// Toggles the flag and writes the project file at once, so the choice persists without a
@@ -22,7 +23,7 @@ namespace SolreVex.Shell.Commands
         public void Execute(object view)
         {
             _viewViewModel.Project.Data.AutoPublish = !_viewViewModel.Project.Data.AutoPublish;
-            Project.SaveToFile(_viewViewModel.Project.Data);
+            ProjectFileConfigurationProvider.Save(_viewViewModel.Project.Data);
         }
 
         /// <summary>
@@ -41,7 +42,7 @@ namespace SolreVex.Shell.Commands
     /// <summary>
     /// Command to toggle automatic updating of the project
     /// </summary>
-    class AutoUpdateCommand : ICommand
+    public class AutoUpdateCommand : ICommand
     {
         /// <summary>
         /// Same pattern as AutoPublishCommand: the new AutoUpdate value is saved to the project
@@ -57,7 +58,8 @@ namespace SolreVex.Shell.Commands
         public void Execute(object view)
         {
             _viewViewModel.Project.Data.AutoUpdate = !_viewViewModel.Project.Data.AutoUpdate;
-            Project.SaveToFile(_viewViewModel.Project.Data);
+            ProjectFileConfigurationProvider.Save(_viewViewModel.Project.Data);
+            _viewViewModel.AutoUpdate = _viewViewModel.Project.Data.AutoUpdate;
         }
 
         /// <summary>

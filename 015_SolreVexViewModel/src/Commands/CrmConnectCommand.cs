@@ -2,15 +2,14 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Input;
-using Crm2011.Framework.Connect;
-using SolreVex.Shell.Events;
+using Brinefen.Crm.Connect;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to connect to a CRM server
     /// </summary>
-    class CrmConnectCommand : ICommand
+    public class CrmConnectCommand : ICommand
     {
         readonly ShellViewModel _viewViewModel;
         public CrmConnectCommand(ShellViewModel viewViewModel)
@@ -20,8 +19,7 @@ namespace SolreVex.Shell.Commands
         #region ICommand Members
 
         /// <summary>
-        /// Connecting is not done here; the chosen profile is announced through the event
-        /// aggregator and subscribers act on it.
+        /// The chosen profile is handed to the shell view model, which connects with it.
         /// </summary>
         public void Execute(object view)
         {
@@ -31,8 +29,8 @@ namespace SolreVex.Shell.Commands
             // profile matches.
             dlg.CurrentProfile = ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == _viewViewModel.Project.Data.ConnectionId);
             DialogResult drt = dlg.ShowDialog();
-            // Cancelling the dialog publishes nothing.
-            if (drt == DialogResult.OK) _viewViewModel.EventAggregator.GetEvent<ConnectionStringChangedEvent>().Publish(new ConnectionStringChangedEventArgs(dlg.CurrentProfile.GetCrmConnectionString(), dlg.CurrentProfile.ConnectionId));
+            // Cancelling the dialog connects nothing.
+            if (drt == DialogResult.OK) _viewViewModel.Connect(dlg.CurrentProfile);
         }
 
         public bool CanExecute(object parameter)

@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Input;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to disconnect from the CRM server
     /// </summary>
-    class CrmDisconnectCommand : ICommand
+    public class CrmDisconnectCommand : ICommand
     {
         readonly ShellViewModel _viewViewModel;
         public CrmDisconnectCommand(ShellViewModel viewViewModel)

@@ -2,12 +2,12 @@ using System;
 using System.Diagnostics;
 using System.Windows.Input;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to open the donation page
     /// </summary>
-    class DonateCommand : ICommand
+    public class DonateCommand : ICommand
     {
         #region ICommand Members
 

@@ -1,18 +1,18 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
-    /// Command to get the latest server version, creating merge files
+    /// Command to get the latest server version, leaving differing local files for a merge
     /// </summary>
-    class GetLatestMergeCommand : ICommand
+    public class DownloadMergeCommand : ICommand
     {
         readonly ShellViewModel _shellViewModel;
-        readonly WebResourceStatusView _viewModel;
-        public GetLatestMergeCommand(ShellViewModel shellViewModel, WebResourceStatusView viewModel)
+        readonly WebResourceGridViewModel _viewModel;
+        public DownloadMergeCommand(ShellViewModel shellViewModel, WebResourceGridViewModel viewModel)
         {
             _shellViewModel = shellViewModel;
             _viewModel = viewModel;
@@ -20,24 +20,23 @@ namespace SolreVex.Shell.Commands
         #region ICommand Members
 
         /// <summary>
-        /// Uses the same selection filter as GetLatestOverwriteCommand; only the conflict resolver
+        /// Uses the same selection filter as DownloadOverwriteCommand; only overwriteLocal
         /// differs.
         /// </summary>
         public void Execute(object parameter)
         {
-            var mappings = _viewModel.SelectedItems.Where(item => item.SyncStatus != FileSyncStatus.Uptodate && item.SyncStatus != FileSyncStatus.Local).ToArray();
-            var names = mappings.Select(item => (item.WebResourceName));
+            var items = _viewModel.SelectedItems.Where(item => item.SyncState != FileSyncState.Published).ToArray();
 
-            // CreateMergeFile keeps the local file and writes the server version to a separate
-            // merge file instead.
-            _shellViewModel.Project.UpdateLocal(names.ToArray(), ConflictResolver.CreateMergeFile);
+            // Without overwrite the local file is kept; a differing one becomes a conflict that
+            // the merge command resolves.
+            _shellViewModel.Project.DownloadFromCrmAsync(items, false);
         }
 
         public bool CanExecute(object parameter)
         {
             // Requires an active connection as well as at least one selected item that differs
             // from the server.
-            return _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(item => item.SyncStatus != FileSyncStatus.Uptodate && item.SyncStatus != FileSyncStatus.Local);
+            return _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(item => item.SyncState != FileSyncState.Published);
         }
 
         public event EventHandler CanExecuteChanged;

@@ -1,18 +1,18 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to get the latest server version, overwriting local files
     /// </summary>
-    class GetLatestOverwriteCommand : ICommand
+    public class DownloadOverwriteCommand : ICommand
     {
         readonly ShellViewModel _shellViewModel;
-        readonly WebResourceStatusView _viewModel;
-        public GetLatestOverwriteCommand(ShellViewModel shellViewModel, WebResourceStatusView viewModel)
+        readonly WebResourceGridViewModel _viewModel;
+        public DownloadOverwriteCommand(ShellViewModel shellViewModel, WebResourceGridViewModel viewModel)
         {
             _shellViewModel = shellViewModel;
             _viewModel = viewModel;
@@ -20,23 +20,21 @@ namespace SolreVex.Shell.Commands
         #region ICommand Members
 
         /// <summary>
-        /// Items already Uptodate or in Local status are skipped, so only items with a server
-        /// difference are fetched.
+        /// Items already Published are skipped, so only items with a server difference are
+        /// fetched.
         /// </summary>
         public void Execute(object parameter)
         {
-            var mappings = _viewModel.SelectedItems.Where(item => item.SyncStatus != FileSyncStatus.Uptodate && item.SyncStatus != FileSyncStatus.Local).ToArray();
-            var names = mappings.Select(item => (item.WebResourceName));
+            var items = _viewModel.SelectedItems.Where(item => item.SyncState != FileSyncState.Published).ToArray();
 
-            // OverrideLocal resolves conflicts by replacing the local file with the server
-            // version.
-            _shellViewModel.Project.UpdateLocal(names.ToArray(), ConflictResolver.OverrideLocal);
+            // The local file is replaced by the server version.
+            _shellViewModel.Project.DownloadFromCrmAsync(items, true);
         }
 
         public bool CanExecute(object parameter)
         {
-            // Enabled when at least one selected item would pass the Execute filter.
-            return _viewModel.SelectedItems.Any(item => item.SyncStatus != FileSyncStatus.Uptodate && item.SyncStatus != FileSyncStatus.Local);
+            // Enabled when connected and at least one selected item would pass the Execute filter.
+            return _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(item => item.SyncState != FileSyncState.Published);
         }
 
         public event EventHandler CanExecuteChanged;

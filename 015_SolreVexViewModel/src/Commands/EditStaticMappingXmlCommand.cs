@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Input;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Opens the static mapping file of the current project in the configured editor.
     /// </summary>
-    class EditStaticMappingXmlCommand : ICommand
+    public class EditStaticMappingXmlCommand : ICommand
     {
         readonly ShellViewModel _viewViewModel;
 
@@ -20,7 +20,7 @@ namespace SolreVex.Shell.Commands
 
         public void Execute(object parameter)
         {
-            String program = SolreVex.Shell.Properties.Settings.Default.Editor;
+            String program = _viewViewModel.ApplicationConfig.Editor;
             // Falls back to Notepad when the configured editor path does not exist.
             if (!File.Exists(program))
             {

@@ -2,18 +2,19 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to open a file for editing
     /// </summary>
-    class EditWebResourceCommand : ICommand
+    public class EditWebResourceCommand : ICommand
     {
-        readonly WebResourceStatusView _viewModel;
-        public EditWebResourceCommand(WebResourceStatusView viewModel)
+        readonly ShellViewModel _shellViewModel;
+        readonly WebResourceGridViewModel _viewModel;
+        public EditWebResourceCommand(ShellViewModel shellViewModel, WebResourceGridViewModel viewModel)
         {
+            _shellViewModel = shellViewModel;
             _viewModel = viewModel;
         }
         #region ICommand Members
@@ -23,11 +24,11 @@ namespace SolreVex.Shell.Commands
         /// </summary>
         public void Execute(object parameter)
         {
-            var items = _viewModel.SelectedItems.ToArray();
+            var items = _viewModel.SelectedItems.Where(item => File.Exists(item.FilePath)).ToArray();
             // An empty selection returns before the editor setting is read.
             if (items.Length == 0) return;
             //preferred editor
-            string editor = SolreVex.Shell.Properties.Settings.Default.Editor;
+            string editor = _shellViewModel.ApplicationConfig.Editor;
             if (!File.Exists(editor))
             {
                 editor = "Notepad.exe";
@@ -36,16 +37,16 @@ namespace SolreVex.Shell.Commands
             //launch all files
             var args = "";
             // args is rebuilt each pass, so every process gets exactly one quoted file path.
-            foreach (var mappingModel in items)
+            foreach (var workspaceItem in items)
             {
-                args = "\"" + mappingModel.FileInfo.FullName + "\"";
+                args = "\"" + workspaceItem.FilePath + "\"";
                 PublicFunc.RunProcess(editor, args);
             }
         }
 
         public bool CanExecute(object parameter)
         {
-            return _viewModel.SelectedItems.Any();
+            return _viewModel.SelectedItems.Any(item => File.Exists(item.FilePath));
         }
 
         public event EventHandler CanExecuteChanged;

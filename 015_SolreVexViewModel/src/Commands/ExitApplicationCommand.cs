@@ -1,39 +1,34 @@
 using System;
-using System.Linq;
+using System.Windows.Forms;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
+using Brinefen.Core.WinForm;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to close the application
     /// </summary>
-    class ExitApplicationCommand : ICommand
+    public class ExitApplicationCommand : ICommand
     {
-        readonly ShellViewModel _shellViewModel;
-        readonly WebResourceStatusView _viewModel;
-        public ExitApplicationCommand(ShellViewModel shellViewModel, WebResourceStatusView viewModel)
+        readonly WebResourceGridViewModel _viewModel;
+        public ExitApplicationCommand(WebResourceGridViewModel viewModel)
         {
-            _shellViewModel = shellViewModel;
             _viewModel = viewModel;
         }
         #region ICommand Members
 
         /// <summary>
-        /// CloseApp handles shutdown of the shell.
+        /// The shell window that holds the grid closes its project and itself.
         /// </summary>
         public void Execute(object view)
         {
-            _shellViewModel.CloseApp();
+            var shellView = ((Control)_viewModel.View).FindForm() as IView;
+            shellView?.CloseView();
         }
 
         public bool CanExecute(object parameter)
         {
-            // Exit is blocked while a connection attempt is in progress.
-            bool retVal = _shellViewModel.ProjectLoadStatus != ProjectStatus.Connecting;
-            retVal = retVal && !_viewModel.SelectedItems.Any(item => item.SyncStatus == FileSyncStatus.Uptodate && item.SyncStatus == FileSyncStatus.Local);
-
-            return retVal;
+            return true;
         }
 
         public event EventHandler CanExecuteChanged;

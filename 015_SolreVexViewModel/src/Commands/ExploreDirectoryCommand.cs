@@ -2,18 +2,17 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to open a directory in the explorer
     /// </summary>
-    class ExploreDirectoryCommand : ICommand
+    public class ExploreDirectoryCommand : ICommand
     {
         readonly ShellViewModel _shellViewModel;
-        readonly WebResourceStatusView _viewModel;
-        public ExploreDirectoryCommand(ShellViewModel shellViewModel, WebResourceStatusView viewModel)
+        readonly WebResourceGridViewModel _viewModel;
+        public ExploreDirectoryCommand(ShellViewModel shellViewModel, WebResourceGridViewModel viewModel)
         {
             _shellViewModel = shellViewModel;
             _viewModel = viewModel;
@@ -28,7 +27,7 @@ namespace SolreVex.Shell.Commands
             var selectedItems = _viewModel.SelectedItems.ToList();
             // With no selection, or when the first item has no file, the project directory is used
             // instead.
-            string path = selectedItems.Count == 0 || selectedItems[0].FileInfo == null ? _shellViewModel.Project.ProjectDirectory : "\"" + selectedItems[0].FileInfo.Directory + "\"";
+            string path = selectedItems.Count == 0 || selectedItems[0].FilePath == null ? "\"" + _shellViewModel.Project.ProjectDirectory + "\"" : "\"" + Path.GetDirectoryName(selectedItems[0].FilePath) + "\"";
             PublicFunc.RunProcess("Explorer.exe", path);
         }
 

@@ -1,19 +1,21 @@
 using System;
 using System.Windows.Forms;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     /// Command to edit the project settings
     /// </summary>
-    class ProjectEditCommand : ICommand
+    public class ProjectEditCommand : ICommand
     {
         readonly ShellViewModel _viewViewModel;
-        public ProjectEditCommand(ShellViewModel viewViewModel)
+        readonly string _viewName;
+        public ProjectEditCommand(ShellViewModel viewViewModel, string viewName)
         {
             _viewViewModel = viewViewModel;
+            _viewName = viewName;
         }
         #region ICommand Members
 
@@ -25,15 +27,9 @@ namespace SolreVex.Shell.Commands
         {
             System.Windows.Forms.MessageBox.Show("Project setting changes will become active after re-opening the project!",
                             "Project Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            var editor = new ProjectConfigurationEditor();
-            editor.SetConfig(_viewViewModel.Project.Data);
-            DialogResult drt = editor.ShowDialog(view as Form);
-            // Anything other than OK leaves the project data and file untouched.
-            if (drt != DialogResult.OK) return;
-            // GetConfig copies the edited values into the existing Project.Data object, which is
-            // then written to disk.
-            editor.GetConfig(_viewViewModel.Project.Data);
-            Project.SaveToFile(_viewViewModel.Project.Data);
+            // The view edits the project's own data, which is then written to disk.
+            if (!new ProjectConfigurationViewModel(_viewViewModel.Project.Data).EditInView(_viewName)) return;
+            ProjectFileConfigurationProvider.Save(_viewViewModel.Project.Data);
         }
 
         public bool CanExecute(object parameter)

@@ -2,24 +2,27 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
     ///     Produces a new project file.
     /// </summary>
-    internal class ProjectNewCommand : ICommand
+    public class ProjectNewCommand : ICommand
     {
         private readonly ShellViewModel _viewViewModel;
+        private readonly string _viewName;
 
         /// <summary>
         ///     Produces a new project file.
         /// </summary>
         /// <param name="viewViewModel">The <see cref="ShellViewModel" /> to use.</param>
-        public ProjectNewCommand(ShellViewModel viewViewModel)
+        /// <param name="viewName">Contract name of the project-settings view.</param>
+        public ProjectNewCommand(ShellViewModel viewViewModel, string viewName)
         {
             _viewViewModel = viewViewModel;
+            _viewName = viewName;
         }
 
         /// <summary>
@@ -55,23 +58,24 @@ namespace SolreVex.Shell.Commands
             if (result != DialogResult.OK)
                 return;
 
-            var editor = new ProjectConfigurationEditor();
-            editor.SetConfig(Project.NewProject());
-            result = editor.ShowDialog(view as Form);
-            if (result == DialogResult.OK)
-            {
-                // The editor starts from the defaults of Project.NewProject(), and its edited
-                // values are copied into a fresh configuration.
-                var newConfig = new ProjectConfiguration();
-                editor.GetConfig(newConfig);
+            newProject(saveFileDialog.FileName);
+        }
 
+        internal void newProject(string fileName)
+        {
+            // The settings view starts from the template's defaults.
+            IProjectConfigurationProvider provider = new ProjectDefaultConfigurationProvider();
+            var newConfig = provider.GetConfiguration();
+            if (new ProjectConfigurationViewModel(newConfig).EditInView(_viewName))
+            {
                 // The file is written before the current project is closed, so a failed save
-                // leaves the current project open. OpenProject then loads the file just written.
-                Project.SaveToFile(saveFileDialog.FileName, newConfig);
+                // leaves the current project open. OpenProjectFromFile then loads the file just
+                // written.
+                ProjectFileConfigurationProvider.Save(newConfig, fileName);
 
                 _viewViewModel.CloseProject();
 
-                _viewViewModel.OpenProject(saveFileDialog.FileName);
+                _viewViewModel.OpenProjectFromFile(fileName);
             }
         }
 

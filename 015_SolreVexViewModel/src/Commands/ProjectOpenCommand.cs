@@ -1,25 +1,22 @@
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
 	using System;
 	using System.IO;
 	using System.Windows.Forms;
 	using System.Windows.Input;
-	using Controls;
-	using Events;
-	using Extensions;
 
-	internal class ProjectOpenCommand : ICommand
+	public class ProjectOpenCommand : ICommand
 	{
-		private readonly ShellModel _viewModel;
+		private readonly ShellViewModel _viewModel;
 
-		public ProjectOpenCommand(ShellModel viewModel)
+		public ProjectOpenCommand(ShellViewModel viewModel)
 		{
 			_viewModel = viewModel;
 		}
 
 		public void Execute(object view)
 		{
-			var mru = new MruList("SolreVex.Projects.MRU.xml");
+			var mru = MruList.Current;
 
 			// Opens in the folder of the most recent project if that folder still exists,
 			// otherwise in My Documents.
@@ -47,7 +44,7 @@ namespace SolreVex.Shell.Commands
 			var result = dialog.ShowDialog(view as Form);
 			if (result == DialogResult.OK)
 			{
-				_viewModel.OpenProject(dialog.FileName);
+				_viewModel.OpenProjectFromFile(dialog.FileName);
 			}
 		}
 

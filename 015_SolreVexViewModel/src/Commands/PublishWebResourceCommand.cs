@@ -1,18 +1,18 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using SolreVex.Shell.Controls;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
-    /// Command to publish locally modified files
+    /// Command to publish uploaded web resources
     /// </summary>
-    class PublishWebResourceCommand : ICommand
+    public class PublishWebResourceCommand : ICommand
     {
         readonly ShellViewModel _shellViewModel;
-        readonly WebResourceStatusView _viewModel;
-        public PublishWebResourceCommand(ShellViewModel shellViewModel, WebResourceStatusView viewModel)
+        readonly WebResourceGridViewModel _viewModel;
+        public PublishWebResourceCommand(ShellViewModel shellViewModel, WebResourceGridViewModel viewModel)
         {
             _shellViewModel = shellViewModel;
             _viewModel = viewModel;
@@ -20,23 +20,23 @@ namespace SolreVex.Shell.Commands
         #region ICommand Members
 
         /// <summary>
-        /// Only items in LocalMod status are published, one call per item in selection order.
+        /// Only items waiting for a publish are published, one call per item in selection order.
         /// </summary>
         public void Execute(object parameter)
         {
-            var mappings = _viewModel.SelectedItems.Where(item => item.SyncStatus == FileSyncStatus.LocalMod).ToArray();
-            foreach (MappingModel mappingModel in mappings)
+            var items = _viewModel.SelectedItems.Where(item => item.SyncState == FileSyncState.PendingPublish).ToArray();
+            foreach (WorkspaceItem workspaceItem in items)
             {
-                _shellViewModel.Project.PublishWebResource(mappingModel);
+                _shellViewModel.Project.Publish(workspaceItem);
             }
         }
 
         /// <summary>
-        /// Enabled when at least one selected item has local modifications.
+        /// Enabled when at least one selected item waits for a publish.
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            return _viewModel.SelectedItems.Any(item=>item.SyncStatus == FileSyncStatus.LocalMod);
+            return _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(item => item.SyncState == FileSyncState.PendingPublish);
         }
 
         public event EventHandler CanExecuteChanged;

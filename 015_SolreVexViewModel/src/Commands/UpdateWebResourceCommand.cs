@@ -1,20 +1,16 @@
 using System;
 using System.Linq;
 using System.Windows.Input;
-using System.ComponentModel.Composition;
-using System.Windows;
-using SolreVex.Shell.Controls;
-using SolreVex.Shell.Properties;
-using Crm2011.Framework.Core;
+using SolreVex.Model;
 
-namespace SolreVex.Shell.Commands
+namespace SolreVex.ViewModel.Commands
 {
-    internal class UpdateWebResourceCommand : ICommand
+    public class UpdateWebResourceCommand : ICommand
     {
-        private readonly ShellModel _shellModel;
-        private readonly WebResourceStatusView _viewModel;
+        private readonly ShellViewModel _shellModel;
+        private readonly WebResourceGridViewModel _viewModel;
 
-        public UpdateWebResourceCommand(ShellModel shellModel, WebResourceStatusView viewModel)
+        public UpdateWebResourceCommand(ShellViewModel shellModel, WebResourceGridViewModel viewModel)
         {
             _shellModel = shellModel;
             _viewModel = viewModel;
@@ -22,31 +18,29 @@ namespace SolreVex.Shell.Commands
 
         public void Execute(object parameter)
         {
-            // Status strings are compared with enum names, so the grid column must hold
-            // FileSyncStatus.ToString() values. ToArray takes a snapshot, so selection changes
-            // made while uploading do not affect the loop.
-            ControlBindingDataSet.GridListRow[] viewModelSelectedItems =
-                _viewModel.SelectedItems.Where(
-                    item =>
-                        item.SyncStatus == FileSyncStatus.LocalChange.ToString() ||
-                        item.SyncStatus == FileSyncStatus.Conflict.ToString()).ToArray();
-            foreach (ControlBindingDataSet.GridListRow selectedItem in viewModelSelectedItems)
+            // ToArray takes a snapshot, so selection changes made while uploading do not affect
+            // the loop.
+            WorkspaceItem[] viewModelSelectedItems = _viewModel.SelectedItems.Where(isLocalChange).ToArray();
+            foreach (WorkspaceItem selectedItem in viewModelSelectedItems)
             {
-                // One upload per row. An exception from one row stops the remaining uploads.
-                _shellModel.Project.UpdateWebResource(selectedItem.WebResourceName);
+                // One upload per item. An exception from one item stops the remaining uploads.
+                _shellModel.Project.UpdateCrm(selectedItem);
             }
         }
 
         /// <summary>
-        /// Mirrors Execute's filter: enabled only if some selected row has LocalChange or Conflict.
+        /// Mirrors Execute's filter: enabled only if some selected item holds a local change.
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            return
-                _viewModel.SelectedItems.Any(
-                    item =>
-                        item.SyncStatus == FileSyncStatus.LocalChange.ToString() ||
-                        item.SyncStatus == FileSyncStatus.Conflict.ToString());
+            return _shellModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(isLocalChange);
+        }
+
+        static bool isLocalChange(WorkspaceItem item)
+        {
+            return item.SyncState == FileSyncState.PendingUpdate ||
+                   item.SyncState == FileSyncState.PendingMerge ||
+                   item.SyncState == FileSyncState.Conflict;
         }
 
         public event EventHandler CanExecuteChanged;
