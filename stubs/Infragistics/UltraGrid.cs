@@ -52,6 +52,7 @@ namespace Infragistics.Win.UltraWinGrid
 		readonly HashSet<DataGridViewRow> _editedRows = new HashSet<DataGridViewRow>();
 		bool _initializing;
 		bool _columnsChanged;
+		DataGridViewRow _currentRow;
 
 		public UltraGrid()
 		{
@@ -84,15 +85,23 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (e.RowIndex >= 0) _editedRows.Add(_view.Rows[e.RowIndex]);
 			};
-			_view.RowValidated += (sender, e) =>
+			_view.CurrentCellChanged += (sender, e) =>
 			{
-				DataGridViewRow row = e.RowIndex >= 0 && e.RowIndex < _view.Rows.Count ? _view.Rows[e.RowIndex] : null;
-				if (row == null || !_editedRows.Remove(row)) return;
-				if (AfterRowUpdate != null) AfterRowUpdate(this, new RowEventArgs(GetRow(row)));
+				if (_view.CurrentRow == _currentRow) return;
+				rowLeft(_currentRow);
+				_currentRow = _view.CurrentRow;
 			};
+			_view.Leave += (sender, e) => rowLeft(_currentRow);
 		}
 
-		/// <summary>Raised when the user leaves a row whose cells they changed.</summary>
+		/// <summary>Raises AfterRowUpdate for a row the user changed once the current cell leaves it.</summary>
+		void rowLeft(DataGridViewRow row)
+		{
+			if (row == null || !_editedRows.Remove(row) || row.Index < 0) return;
+			if (AfterRowUpdate != null) AfterRowUpdate(this, new RowEventArgs(GetRow(row)));
+		}
+
+		/// <summary>Raised when the current cell leaves a row whose cells were changed, or the grid loses focus.</summary>
 		public event RowEventHandler AfterRowUpdate;
 
 		public object DataSource
