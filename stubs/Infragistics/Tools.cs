@@ -299,10 +299,6 @@ namespace Infragistics.Win.UltraWinToolbars
 			get { return _manager(); }
 		}
 
-		public int Count { get { return _tools.Count; } }
-
-		public ToolBase this[int index] { get { return _tools[index]; } }
-
 		public ToolBase this[string key]
 		{
 			get

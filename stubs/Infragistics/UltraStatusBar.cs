@@ -122,8 +122,6 @@ namespace Infragistics.Win.UltraWinStatusBar
 			_owner = owner;
 		}
 
-		public int Count { get { return _panels.Count; } }
-
 		public UltraStatusPanel this[int index] { get { return _panels[index]; } }
 
 		public UltraStatusPanel this[string key]

@@ -394,10 +394,6 @@ namespace Infragistics.Win.UltraWinToolbars
 			_owner = owner;
 		}
 
-		public int Count { get { return _groups.Count; } }
-
-		public RibbonGroup this[int index] { get { return _groups[index]; } }
-
 		public RibbonGroup this[string key]
 		{
 			get
