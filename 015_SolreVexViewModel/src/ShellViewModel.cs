@@ -42,6 +42,7 @@ namespace SolreVex.ViewModel
         ProjectStatus _projectLoadStatus;
         BindingList<WorkspaceItem> _workspaceItems = new BindingList<WorkspaceItem>();
         CrmSolution _currentSolution;
+        Guid? _lastSolutionId;
         ConnectionProfile _connectionProfile;
         bool _autoUpdate;
         string _caption;
@@ -186,16 +187,15 @@ namespace SolreVex.ViewModel
         }
 
         /// <summary>
-        /// Connects again with the last profile and selects the solution that was selected.
+        /// Connects again with the last profile and selects the solution that was selected last.
         /// </summary>
         public void Reconnect()
         {
             var profile = _connectionProfile ??
                           ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == Project?.Data.ConnectionId);
-            var solutionId = CurrentSolution?.Id;
             Disconnect();
             Connect(profile);
-            CurrentSolution = Solutions.FirstOrDefault(s => s.Id == solutionId);
+            CurrentSolution = Solutions.FirstOrDefault(s => s.Id == _lastSolutionId);
         }
 
         public string GetOrganizationUrl()
@@ -231,6 +231,8 @@ namespace SolreVex.ViewModel
                 if (ReferenceEquals(_currentSolution, value))
                     return;
                 _currentSolution = value;
+                // Kept over a disconnect, so Reconnect selects it again.
+                if (value != null) _lastSolutionId = value.Id;
                 if (Project?.CrmOrganization != null)
                 {
                     Project.SelectSolution(value);

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using SolreVex.Model;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SolreVex.Tests")]
+
 namespace SolreVex.ViewModel.Commands
 {
     /// <summary>
