@@ -100,30 +100,33 @@ namespace Brinefen.Crm.Connect
         }
 
         /// <summary>
-        /// The first matching rule wins. The getter writes its result through the setter before
-        /// reading the token, so reading this property adds an AuthenticationType token to later
+        /// Without an AuthType token the type is inferred, the first matching rule winning, and
+        /// written through the setter, so reading this property adds an AuthType token to later
         /// connection strings.
         /// </summary>
         internal AuthenticationProviderType AuthenticationProvider
         {
             get
             {
-                // Safety feature to detect CRM Online
-                if (ServerAddress != null && ServerAddress.Contains("dynamics.com")) AuthenticationProvider = AuthenticationProviderType.LiveId;
-                else if (!string.IsNullOrEmpty(Domain)) AuthenticationProvider = AuthenticationProviderType.ActiveDirectory;
-                else if (string.IsNullOrEmpty(Password)) AuthenticationProvider = AuthenticationProviderType.ActiveDirectory;
-                else if (DiscoveryUrl != null && DiscoveryUrl.ToLower().Contains(".local")) AuthenticationProvider = AuthenticationProviderType.ActiveDirectory;
-                else AuthenticationProvider = AuthenticationProviderType.LiveId;
-                if (Tokens.ContainsKey("AuthenticationType"))
+                if (!Tokens.ContainsKey("AuthType"))
                 {
-                    string auth = Tokens["AuthenticationType"].ToUpper();
+                    // Safety feature to detect CRM Online
+                    if (ServerAddress != null && ServerAddress.Contains("dynamics.com")) AuthenticationProvider = AuthenticationProviderType.LiveId;
+                    else if (!string.IsNullOrEmpty(Domain)) AuthenticationProvider = AuthenticationProviderType.ActiveDirectory;
+                    else if (string.IsNullOrEmpty(Password)) AuthenticationProvider = AuthenticationProviderType.ActiveDirectory;
+                    else if (DiscoveryUrl != null && DiscoveryUrl.ToLower().Contains(".local")) AuthenticationProvider = AuthenticationProviderType.ActiveDirectory;
+                    else AuthenticationProvider = AuthenticationProviderType.LiveId;
+                }
+                if (Tokens.ContainsKey("AuthType"))
+                {
+                    string auth = Tokens["AuthType"].ToUpper();
                     if (auth == "AD") return AuthenticationProviderType.ActiveDirectory;
                     if (auth == "OFFICE365") return AuthenticationProviderType.LiveId;
                 }
                 throw new ApplicationException("Invalid Authentication setting! Allowed values: ActiveDirectory, LiveId");
             }
             // Anything other than LiveId is stored as "AD".
-            set { Tokens["AuthenticationType"] = value == AuthenticationProviderType.LiveId ? "Office365" : "AD"; }
+            set { Tokens["AuthType"] = value == AuthenticationProviderType.LiveId ? "Office365" : "AD"; }
         }
 
         public string ServerAddress

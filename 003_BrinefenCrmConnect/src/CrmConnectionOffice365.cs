@@ -7,7 +7,7 @@ namespace Brinefen.Crm.Connect
     {
         public CrmConnectionOffice365(string serverAddress, string userName, string password, string deviceId, string devicePassword)
         {
-            AuthenticationProvider = Microsoft.Xrm.Sdk.Client.AuthenticationProviderType.OnlineFederation;
+            AuthenticationProvider = Microsoft.Xrm.Sdk.Client.AuthenticationProviderType.LiveId;
             ServerAddress = serverAddress;
             UserId = userName;
             Password = password;

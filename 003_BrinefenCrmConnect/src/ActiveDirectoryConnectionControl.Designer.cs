@@ -1,4 +1,4 @@
-namespace Crm2011.Framework.Connect
+namespace Brinefen.Crm.Connect
 {
     partial class ActiveDirectoryConnectionControl
     {

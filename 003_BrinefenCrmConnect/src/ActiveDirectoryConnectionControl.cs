@@ -1,15 +1,12 @@
 using System;
+using System.Net;
 using System.Windows.Forms;
-using Crm2011.Framework.Core;
-using Microsoft.Xrm.Client;
-using Microsoft.Xrm.Client.Services;
-using Microsoft.Xrm.Sdk;
-using Microsoft.Xrm.Sdk.Client;
 using Microsoft.Xrm.Sdk.Discovery;
+using Microsoft.Xrm.Tooling.Connector;
 using System.Linq;
 using System.Collections.Generic;
 
-namespace Crm2011.Framework.Connect
+namespace Brinefen.Crm.Connect
 {
 	public partial class ActiveDirectoryConnectionControl : UserControl, ICrmConnectionControl
 	{
@@ -31,28 +28,20 @@ namespace Crm2011.Framework.Connect
 
 		#region --- ICrmConnectionControl Members ---
 
-		CrmConnectionString ICrmConnectionControl.GetCrmConnectionString()
+		CrmConnectionInfo2016 ICrmConnectionControl.GetCrmConnectionString()
 		{
-			return new CrmConnectionString
-					{
-							DiscoveryUrl = textDiscoveryUrl.Text,
-							Server = textWebApplicationUrl.Text,
-							UserId = textUsername.Text,
-							Password = checkDefaultLogonCredentials.Checked ? null : textPassword.Text,
-							Domain = textDomain.Text,
-							OrganizationUrl = textOrganizationServiceUrl.Text,
-							AuthenticationType = AuthenticationProviderType.ActiveDirectory,
-							OrganizationName = comboOrganizations.Text
-					};
+			return new CrmConnectionActiveDirectory(textDiscoveryUrl.Text, textWebApplicationUrl.Text, textUsername.Text,
+					checkDefaultLogonCredentials.Checked ? null : textPassword.Text, textDomain.Text,
+					textOrganizationServiceUrl.Text, comboOrganizations.Text);
 		}
 
-		void ICrmConnectionControl.SetCrmConnectionString(CrmConnectionString value)
+		void ICrmConnectionControl.SetCrmConnectionString(CrmConnectionInfo2016 value)
 		{
-			var v = value ?? new CrmConnectionString();
+			var v = value ?? new CrmConnectionInfo2016();
 
 			// A profile without a discovery URL falls back to its server URL.
-			textDiscoveryUrl.Text = v.DiscoveryUrl ?? v.Server;
-			textWebApplicationUrl.Text = v.Server;
+			textDiscoveryUrl.Text = v.DiscoveryUrl ?? v.ServerAddress;
+			textWebApplicationUrl.Text = v.ServerAddress;
 			textOrganizationServiceUrl.Text = v.OrganizationUrl;
 			textUsername.Text = v.UserId;
 			textPassword.Text = v.Password;
@@ -83,8 +72,6 @@ namespace Crm2011.Framework.Connect
 			try
 			{
 				var csc = ((ICrmConnectionControl)this).GetCrmConnectionString();
-				// Discovery connects to the discovery URL, so it is passed in as the server.
-				csc.Server = csc.DiscoveryUrl;
 				var organizations = getOrganizations(csc);
 
 				foreach(var org in organizations)
@@ -121,24 +108,14 @@ namespace Crm2011.Framework.Connect
 			textWebApplicationUrl.Text = o.Endpoints[EndpointType.WebApplication];
 		}
 
-		private IEnumerable<OrganizationDetail> getOrganizations(CrmConnectionString orgServiceCns)
+		private IEnumerable<OrganizationDetail> getOrganizations(CrmConnectionInfo2016 orgServiceCns)
 		{
-			var cnsClearText = orgServiceCns.GetConnectionStringClearText();
-			var crmConn = CrmConnection.Parse(cnsClearText);
-
-			using(var svc = new DiscoveryService(crmConn))
-			{
-				var orgReq = new RetrieveOrganizationsRequest()
-				{
-					AccessType = EndpointAccessType.Default,
-					Release = OrganizationRelease.Current
-				};
-
-				var response = (RetrieveOrganizationsResponse)svc.Execute(orgReq);
-				// Only enabled organizations are offered. The filter runs after the service is
-				// disposed and reads only the response already received.
-				return response.Details.Where(od =>  od.State == OrganizationState.Enabled);
-			}
+			// Without a password the Windows user's own credentials are sent.
+			var credential = orgServiceCns.DefaultCredentials ? CredentialCache.DefaultNetworkCredentials :
+				new NetworkCredential(orgServiceCns.UserId, orgServiceCns.Password, orgServiceCns.Domain);
+			var details = CrmServiceClient.DiscoverOrganizations(orgServiceCns.GetDiscoveryUri(), null, credential);
+			// Only enabled organizations are offered.
+			return details.Where(od =>  od.State == OrganizationState.Enabled);
 		}
 		
 		
