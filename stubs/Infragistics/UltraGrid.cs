@@ -46,6 +46,19 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridRow Row { get; private set; }
 	}
 
+	public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);
+
+	public class AfterSelectChangeEventArgs : EventArgs
+	{
+		public AfterSelectChangeEventArgs(Type type)
+		{
+			Type = type;
+		}
+
+		/// <summary>The kind of object whose selection changed; rows only, here.</summary>
+		public Type Type { get; private set; }
+	}
+
 	public class UltraGrid : Control, ISupportInitialize
 	{
 		readonly DataGridView _view;
@@ -92,6 +105,10 @@ namespace Infragistics.Win.UltraWinGrid
 				_currentRow = _view.CurrentRow;
 			};
 			_view.Leave += (sender, e) => rowLeft(_currentRow);
+			_view.SelectionChanged += (sender, e) =>
+			{
+				if (AfterSelectChange != null) AfterSelectChange(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+			};
 		}
 
 		/// <summary>Raises AfterRowUpdate for a row the user changed once the current cell leaves it.</summary>
@@ -103,6 +120,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 		/// <summary>Raised when the current cell leaves a row whose cells were changed, or the grid loses focus.</summary>
 		public event RowEventHandler AfterRowUpdate;
+
+		/// <summary>Raised after rows were selected or deselected, by the user or by the bound list changing.</summary>
+		public event AfterSelectChangeEventHandler AfterSelectChange;
 
 		public object DataSource
 		{
