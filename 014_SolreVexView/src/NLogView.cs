@@ -1,62 +1,21 @@
 using System;
 using System.Windows.Forms;
-using Crm2011.Framework.Core;
+using Brinefen.Core.WinForm;
+using SolreVex.ViewModel;
 
-namespace SolreVex.Shell.NLog
+namespace SolreVex.View
 {
     /// <summary>
-    /// Static fan-out point for NLog messages. The receiver list is guarded by _listLock.
+    /// The log pane: shows the lines NLogViewModel receives from NLog, newest first.
     /// </summary>
-    public static class NLogReceiver
-    {
-        private static readonly object _listLock = new object();
-
-        private static readonly System.Collections.Generic.List<MessageReceiver> _messageReceiver
-            = new System.Collections.Generic.List<MessageReceiver>();
-
-        public delegate void MessageReceiver(string timeStamp, string level, string message, string thread);
-
-        /// <summary>
-        /// No duplicate check: a delegate added twice receives each message twice, and UnSubscribe
-        /// removes one entry.
-        /// </summary>
-        public static void Subscribe(MessageReceiver messageReceiver)
-        {
-            lock (_listLock)
-            {
-                _messageReceiver.Add(messageReceiver);
-            }
-        }
-
-        public static void UnSubscribe(MessageReceiver messageReceiver)
-        {
-            lock (_listLock)
-            {
-                _messageReceiver.Remove(messageReceiver);
-            }
-        }
-
-        public static void MessageReceiverTarget(string timeStamp, string level, string message, string thread)
-        {
-            lock (_listLock)
-            {
-                foreach (MessageReceiver receiverMethod in _messageReceiver)
-                {
-                    // BeginInvoke runs each receiver on a thread-pool thread, so the logging call
-                    // does not wait for the UI. Messages may therefore arrive out of order.
-                    receiverMethod.BeginInvoke(timeStamp, level, message, thread, null, null);
-                }
-            }
-        }
-    }
-
-    public class NLogControl : UserControl
+    public class NLogView : UserControl, IView
     {
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid1;
         private BindingSource nLogControlControlDataSetBindingSource;
         private NLogControlDataSet controlDataSet;
         private Timer updateTimer;
+        private NLogViewModel _viewModel;
 
         /// <summary>
         /// Starts at 1 and rises per row. The binding source sorts RowNo DESC, so the newest rows
@@ -64,9 +23,27 @@ namespace SolreVex.Shell.NLog
         /// </summary>
         int _rowNo = 1;
 
-        public NLogControl()
+        public NLogView()
         {
             InitializeComponent();
+            // Set once the binding source has ended its initialization: Mono's BindingSource
+            // takes a sort only when its list (here the table's view) is already resolved.
+            nLogControlControlDataSetBindingSource.Sort = "RowNo DESC";
+        }
+
+        public void Initialize(IViewModel viewModel, Control parentControl)
+        {
+            _viewModel = (NLogViewModel) viewModel;
+        }
+
+        /// <summary>
+        /// Stops the view model's subscription to NLog, then this view's to the view model.
+        /// </summary>
+        public void CloseView()
+        {
+            if (_viewModel == null) return;
+            _viewModel.Close();
+            _viewModel.MessageReceived -= nLogMessageReceiver;
         }
 
         /// <summary>
@@ -75,7 +52,7 @@ namespace SolreVex.Shell.NLog
         /// </summary>
         private void log4NetOutputLoad(object sender, EventArgs e)
         {
-            NLogReceiver.Subscribe(nLogMessageReceiver);
+            _viewModel.MessageReceived += nLogMessageReceiver;
         }
 
         private NLogControlDataSet.DefaultDataTable GridDataTable
@@ -110,9 +87,10 @@ namespace SolreVex.Shell.NLog
         private void timer1Tick(object sender, EventArgs e)
         {
             // One-shot: stopping here lets the next message restart the timer. MoveFirst selects
-            // the newest row.
+            // the newest row, and the layout suspended with the first row resumes.
             updateTimer.Stop();
             nLogControlControlDataSetBindingSource.MoveFirst();
+            ultraGrid1.ResumeLayout();
         }
 
         protected override void Dispose(bool disposing)
@@ -121,6 +99,7 @@ namespace SolreVex.Shell.NLog
             {
                 components.Dispose();
             }
+            if (disposing) CloseView();
             base.Dispose(disposing);
         }
 
@@ -211,19 +190,18 @@ namespace SolreVex.Shell.NLog
             // 
             this.nLogControlControlDataSetBindingSource.DataMember = "Default";
             this.nLogControlControlDataSetBindingSource.DataSource = this.controlDataSet;
-            this.nLogControlControlDataSetBindingSource.Sort = "RowNo DESC";
             // 
             // controlDataSet
             // 
             this.controlDataSet.DataSetName = "NLogControlDataSet";
             this.controlDataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
-            // NLogControl
+            // NLogView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.ultraGrid1);
-            this.Name = "NLogControl";
+            this.Name = "NLogView";
             this.Size = new System.Drawing.Size(471, 162);
             this.Load += new System.EventHandler(this.log4NetOutputLoad);
             ((System.ComponentModel.ISupportInitialize)(this.ultraGrid1)).EndInit();

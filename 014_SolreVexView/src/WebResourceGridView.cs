@@ -1,29 +1,34 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.IO;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Crm2011.Framework.Core;
+using Brinefen.Core.WinForm;
 using Infragistics.Win.UltraWinGrid;
-using Microsoft.Practices.Prism.Events;
-using SolreVex.Shell.Events;
-using Action = System.Action;
-using Path = System.IO.Path;
+using SolreVex.Model;
+using SolreVex.ViewModel;
 
-namespace SolreVex.Shell.Controls
+namespace SolreVex.View
 {
 	/// <summary>
-	/// Grid of controlled web resources with one row per WebResourceName. Only SyncEnabled is
-	/// editable, and edits to it are published back as MappingInformationChanged.
+	/// Grid of the workspace items with one row per WebResourceName. Nothing is editable; the
+	/// selected rows are handed to the view model.
 	/// </summary>
-	public class WebResourceStatusView : UserControl
+	public class WebResourceGridView : UserControl, IView
 	{
 		private System.ComponentModel.IContainer components;
 		private UltraGrid ultraGrid1;
 		private BindingSource gridBindingSource;
-		private ControlBindingDataSet controlBindingDataSet;
-		private readonly IEventAggregator _eventAggregator;
+		private WebResourceGridViewModel _viewModel;
+
+		/// <summary>
+		/// The grid shows this copy of the view model's GridItems, not the list itself: the model
+		/// changes its list and items on worker threads, and the copy raises no list events of its
+		/// own, so the grid is touched only where the copy is refreshed, on the UI thread.
+		/// </summary>
+		private readonly BindingList<WorkspaceItem> _gridItems = new BindingList<WorkspaceItem> { RaiseListChangedEvents = false };
+
+		private volatile bool _refreshPending;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -31,6 +36,7 @@ namespace SolreVex.Shell.Controls
 			{
 				components.Dispose();
 			}
+			if (disposing) CloseView();
 			base.Dispose(disposing);
 		}
 
@@ -44,15 +50,16 @@ namespace SolreVex.Shell.Controls
 		{
 			this.components = new System.ComponentModel.Container();
 			Infragistics.Win.Appearance appearance26 = new Infragistics.Win.Appearance();
-			Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("GridList", -1);
+			Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("WorkspaceItem", -1);
 			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn208 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("WebResourceName", -1, null, 2, Infragistics.Win.UltraWinGrid.SortIndicator.Ascending, false);
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn209 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SyncEnabled", -1, null, 1, Infragistics.Win.UltraWinGrid.SortIndicator.Ascending, false);
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn210 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FileName");
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn211 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SyncStatus");
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn212 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FileDate", -1, null, 0, Infragistics.Win.UltraWinGrid.SortIndicator.Descending, false);
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn209 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("IsActive", -1, null, 1, Infragistics.Win.UltraWinGrid.SortIndicator.Ascending, false);
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn210 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FileRelativePath");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn211 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SyncState");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn212 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("WebResourceId");
 			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn213 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FilePath");
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn214 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FileDirectory");
-			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn215 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("FileExtension");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn214 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("IsManaged");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn215 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("IsCustomizable");
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn216 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("Id");
 			Infragistics.Win.Appearance appearance27 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance28 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance29 = new Infragistics.Win.Appearance();
@@ -67,10 +74,8 @@ namespace SolreVex.Shell.Controls
 			Infragistics.Win.Appearance appearance38 = new Infragistics.Win.Appearance();
 			this.ultraGrid1 = new Infragistics.Win.UltraWinGrid.UltraGrid();
 			this.gridBindingSource = new System.Windows.Forms.BindingSource(this.components);
-			this.controlBindingDataSet = new SolreVex.Shell.Controls.ControlBindingDataSet();
 			((System.ComponentModel.ISupportInitialize) (this.ultraGrid1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize) (this.gridBindingSource)).BeginInit();
-			((System.ComponentModel.ISupportInitialize) (this.controlBindingDataSet)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// ultraGrid1
@@ -83,6 +88,7 @@ namespace SolreVex.Shell.Controls
 			ultraGridColumn208.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 			ultraGridColumn208.Header.VisiblePosition = 1;
 			ultraGridColumn208.Width = 141;
+			ultraGridColumn209.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 			ultraGridColumn209.Header.VisiblePosition = 0;
 			ultraGridColumn209.Width = 53;
 			ultraGridColumn210.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
@@ -92,8 +98,8 @@ namespace SolreVex.Shell.Controls
 			ultraGridColumn211.Header.VisiblePosition = 2;
 			ultraGridColumn211.Width = 69;
 			ultraGridColumn212.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
-			ultraGridColumn212.Format = "yyyy-MM-dd HH:mm:ss";
 			ultraGridColumn212.Header.VisiblePosition = 3;
+			ultraGridColumn212.Hidden = true;
 			ultraGridColumn212.Width = 88;
 			ultraGridColumn213.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 			ultraGridColumn213.Header.VisiblePosition = 4;
@@ -101,10 +107,14 @@ namespace SolreVex.Shell.Controls
 			ultraGridColumn213.Width = 94;
 			ultraGridColumn214.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 			ultraGridColumn214.Header.VisiblePosition = 7;
+			ultraGridColumn214.Hidden = true;
 			ultraGridColumn214.Width = 117;
 			ultraGridColumn215.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 			ultraGridColumn215.Header.VisiblePosition = 6;
+			ultraGridColumn215.Hidden = true;
 			ultraGridColumn215.Width = 85;
+			ultraGridColumn216.Header.VisiblePosition = 8;
+			ultraGridColumn216.Hidden = true;
 			ultraGridBand1.Columns.AddRange(new object[] {
             ultraGridColumn208,
             ultraGridColumn209,
@@ -113,7 +123,8 @@ namespace SolreVex.Shell.Controls
             ultraGridColumn212,
             ultraGridColumn213,
             ultraGridColumn214,
-            ultraGridColumn215});
+            ultraGridColumn215,
+            ultraGridColumn216});
 			this.ultraGrid1.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
 			this.ultraGrid1.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
 			this.ultraGrid1.DisplayLayout.EmptyRowSettings.ShowEmptyRows = true;
@@ -180,72 +191,64 @@ namespace SolreVex.Shell.Controls
 			this.ultraGrid1.Size = new System.Drawing.Size(681, 171);
 			this.ultraGrid1.TabIndex = 0;
 			this.ultraGrid1.Text = "ultraGrid1";
-			this.ultraGrid1.AfterRowUpdate += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.ultraGrid1AfterRowUpdate);
+			this.ultraGrid1.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.ultraGrid1AfterSelectChange);
 			// 
 			// gridBindingSource
 			// 
-			this.gridBindingSource.DataMember = "GridList";
-			this.gridBindingSource.DataSource = this.controlBindingDataSet;
+			this.gridBindingSource.DataSource = typeof(SolreVex.Model.WorkspaceItem);
 			// 
-			// controlBindingDataSet
-			// 
-			this.controlBindingDataSet.DataSetName = "ControlBindingDataSet";
-			this.controlBindingDataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
-			// 
-			// WebResourceStatusView
+			// WebResourceGridView
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.ultraGrid1);
-			this.Name = "WebResourceStatusView";
+			this.Name = "WebResourceGridView";
 			this.Size = new System.Drawing.Size(681, 171);
 			((System.ComponentModel.ISupportInitialize) (this.ultraGrid1)).EndInit();
 			((System.ComponentModel.ISupportInitialize) (this.gridBindingSource)).EndInit();
-			((System.ComponentModel.ISupportInitialize) (this.controlBindingDataSet)).EndInit();
 			this.ResumeLayout(false);
 		}
 
 		#endregion
 
-		public WebResourceStatusView()
+		public WebResourceGridView()
 		{
 			InitializeComponent();
-
-			_eventAggregator = ServiceLocator.GetInstance<IEventAggregator>();
-			// Without an aggregator the grid is never filled, because rows come only from
-			// ControlledItemChangedEvent.
-			if (_eventAggregator != null)
-			{
-				_eventAggregator.GetEvent<ControlledItemChangedEvent>()
-				                .Subscribe(gridItemChanged);
-
-				_eventAggregator.GetEvent<ProjectStatusChangedEvent>()
-				                .Subscribe(projectStatusChanged);
-			}
 		}
 
-		private void projectStatusChanged(ProjectStatusChangedEventArgs obj)
+		public void Initialize(IViewModel viewModel, Control parentControl)
 		{
-			// Only a return to NotStarted empties the grid. Every other status keeps the existing
-			// rows.
-			if (obj.Status != ProjectStatus.NotStarted) return;
-			try
-			{
-				// EndUpdate sits in finally so painting resumes even if Clear throws.
-				ultraGrid1.BeginUpdate();
-				GridTable.Clear();
-			}
-			catch (Exception ex)
-			{
-				Trace.LogException(Trace.Default, ex);
-			}
-			finally
-			{
-				ultraGrid1.EndUpdate();
-			}
+			_viewModel = (WebResourceGridViewModel) viewModel;
+			gridBindingSource.DataSource = _gridItems;
+			// The grid is filled only from the view model's list, so its changes are followed
+			// from here on.
+			_viewModel.GridItems.ListChanged += gridItemsListChanged;
+			gridItemChanged();
 		}
 
-		public IEnumerable<ControlBindingDataSet.GridListRow> SelectedItems
+		public void CloseView()
+		{
+			if (_viewModel == null) return;
+			_viewModel.GridItems.ListChanged -= gridItemsListChanged;
+		}
+
+		/// <summary>
+		/// Raised on whichever thread changed the list or an item. Once the grid has a handle, the
+		/// refresh is posted to the UI thread; changes arriving while one is pending share it.
+		/// </summary>
+		private void gridItemsListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (!IsHandleCreated)
+			{
+				gridItemChanged();
+				return;
+			}
+			if (_refreshPending) return;
+			_refreshPending = true;
+			BeginInvoke(new MethodInvoker(gridItemChanged));
+		}
+
+		private IEnumerable<WorkspaceItem> SelectedItems
 		{
 			get
 			{
@@ -260,58 +263,44 @@ namespace SolreVex.Shell.Controls
 			}
 		}
 
-		private ControlBindingDataSet.GridListDataTable GridTable
-		{
-			get { return controlBindingDataSet.GridList; }
-		}
-
-		private UltraGridRow getUltraGridRow(object gridDataRow)
-		{
-			// Linear scan that returns null when the data row has no grid row.
-			return ultraGrid1.Rows.FirstOrDefault(ugr => gridDataRow.Equals(getDataRow(ugr)));
-		}
-
-		private ControlBindingDataSet.GridListRow getDataRow(UltraGridRow ultraGridRow)
+		private WorkspaceItem getDataRow(UltraGridRow ultraGridRow)
 		{
 			return getDataRow(ultraGridRow.ListObject);
 		}
 
-		private ControlBindingDataSet.GridListRow getDataRow(object listObject)
+		private WorkspaceItem getDataRow(object listObject)
 		{
-			return getDataRow((DataRowView) listObject);
-		}
-
-		private ControlBindingDataSet.GridListRow getDataRow(DataRowView rowView)
-		{
-			return (ControlBindingDataSet.GridListRow)rowView.Row;
+			return (WorkspaceItem) listObject;
 		}
 
 		/// <summary>The event handler.</summary>
-		private void gridItemChanged(ControlledItemChangedEventArgs e)
+		private void gridItemChanged()
 		{
+			// Cleared before the list is read, so a change made during the refresh posts another.
+			_refreshPending = false;
 			try
 			{
 				ultraGrid1.BeginUpdate();
-				Trace.Default.Debug("Grid item changed {0}", e.WebResourceName);
-				// Find looks up the table's primary key by WebResourceName. A known resource is
-				// updated in place and never added twice.
-				ControlBindingDataSet.GridListRow gridDataRow = (ControlBindingDataSet.GridListRow)GridTable.Rows.Find(e.WebResourceName);
-				if (gridDataRow == null)
+				var gridItems = _viewModel.GridItems.ToList();
+				Trace.Default.Debug("Grid items changed ({0})", gridItems.Count);
+				// The same items in the same order means only their properties changed: the rows
+				// are redrawn in place and keep their selection. Otherwise the copy is refilled.
+				if (gridItems.SequenceEqual(_gridItems))
 				{
-					gridDataRow = GridTable.NewGridListRow();
-					businessDataToUiData(e, gridDataRow);
-					GridTable.AddGridListRow(gridDataRow);
+					for (int i = 0; i < _gridItems.Count; i++)
+						gridBindingSource.ResetItem(i);
 				}
 				else
 				{
-					businessDataToUiData(e, gridDataRow);
+					_gridItems.Clear();
+					foreach (var gridItem in gridItems)
+						_gridItems.Add(gridItem);
+					gridBindingSource.ResetBindings(false);
 				}
 
-				// Marks the values written here as unchanged, so the DataSet holds no pending
-				// edits for them.
-				gridDataRow.AcceptChanges();
-				// Runs after the row is added, so the grid row can be found for colouring.
-				setRowColor(gridDataRow);
+				// Runs after the rows are bound, so the grid rows can be found for colouring.
+				foreach (var row in ultraGrid1.Rows)
+					setRowColor(row);
 			}
 			catch (Exception ex)
 			{
@@ -323,44 +312,27 @@ namespace SolreVex.Shell.Controls
 			}
 		}
 
-		private static void businessDataToUiData(ControlledItemChangedEventArgs e, ControlBindingDataSet.GridListRow gridDataRow)
+		private void setRowColor(UltraGridRow row)
 		{
-			gridDataRow.WebResourceName = e.WebResourceName;
-			gridDataRow.FilePath = e.FileInfo.FullName;
-			gridDataRow.FileDirectory = e.DirectoryName;
-			gridDataRow.FileName = e.FileName;
-			gridDataRow.FileExtension = Path.GetExtension(e.FileName);
-			gridDataRow.SyncEnabled = e.Enabled;
-			gridDataRow.FileDate = e.FileInfo.LastWriteTime;
-			// Stored as the enum name. setRowColor parses it back into FileSyncStatus.
-			gridDataRow.SyncStatus = e.Status.ToString();
-		}
-
-		private void setRowColor(ControlBindingDataSet.GridListRow gridDataRow)
-		{
-			var row = getUltraGridRow(gridDataRow);
-			// Archived and Dirty share a colour. Statuses not listed keep whatever colour the row
+			// The pending states share a colour. States not listed keep whatever colour the row
 			// already has.
-			switch (EnumHelper<FileSyncStatus>.GetEnumItem(gridDataRow.SyncStatus))
+			switch (getDataRow(row).SyncState)
 			{
-				case FileSyncStatus.Ignored:
+				case FileSyncState.Conflict:
 					row.Appearance.BackColor = System.Drawing.Color.LightPink;
 					break;
-				case FileSyncStatus.Stored:
+				case FileSyncState.Published:
 					row.Appearance.BackColor = System.Drawing.Color.AntiqueWhite;
 					break;
-				case FileSyncStatus.Archived:
+				case FileSyncState.PendingPublish:
 					row.Appearance.BackColor = System.Drawing.Color.PaleTurquoise;
 					break;
-				case FileSyncStatus.Unstored:
+				case FileSyncState.FileNotDownloaded:
 					row.Appearance.BackColor = System.Drawing.Color.NavajoWhite;
 					break;
-				case FileSyncStatus.Dirty:
+				case FileSyncState.PendingUpdate:
+				case FileSyncState.PendingMerge:
 					row.Appearance.BackColor = System.Drawing.Color.PaleTurquoise;
-					break;
-				case FileSyncStatus.Renamed:
-					// A renamed file is grey if it was last written today and white otherwise.
-					row.Appearance.BackColor = (gridDataRow.FileDate.Date == DateTime.Now.Date) ? System.Drawing.Color.LightGray : System.Drawing.Color.White;
 					break;
 				default:
 					return;
@@ -368,14 +340,12 @@ namespace SolreVex.Shell.Controls
 		}
 
 		/// <summary>
-		/// Publishes the resource name and the SyncEnabled flag after the user commits an edit.
+		/// Hands the selected rows to the view model whenever the selection changes.
 		/// </summary>
-		private void ultraGrid1AfterRowUpdate(object sender, RowEventArgs e)
+		private void ultraGrid1AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
 		{
-			var gridDataRow = getDataRow(e.Row);
-
-			_eventAggregator.GetEvent<MappingInformationChanged>()
-			                .Publish(new ControlledItemChangedEventArgs(gridDataRow.WebResourceName, gridDataRow.SyncEnabled));
+			if (_viewModel == null) return;
+			_viewModel.SelectedItems = SelectedItems;
 		}
 	}
 }
