@@ -167,7 +167,18 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		internal DataGridView View { get { return _view; } }
+		/// <summary>
+		/// The inner grid, bound first: a DataGridView makes its rows only once asked for its
+		/// BindingContext, while the grid's rows exist as soon as it sits on a form, before it is shown.
+		/// </summary>
+		internal DataGridView View
+		{
+			get
+			{
+				BindingContext context = _view.BindingContext;
+				return _view;
+			}
+		}
 
 		public void BeginUpdate()
 		{
