@@ -204,6 +204,36 @@ namespace SolreVex.Tests
         }
 
         [Fact]
+        public void ExploreAndOpenOrganization_StartTheirProgramsWithTheRightPaths()
+        {
+            // Explorer.exe and IExplore are found on PATH; here both are the recording script.
+            var bin = Path.Combine(_temp.Directory, "bin");
+            Directory.CreateDirectory(bin);
+            foreach (var program in new[] { "Explorer.exe", "IExplore" })
+                File.Copy(_tool, Path.Combine(bin, program));
+            System.Diagnostics.Process.Start("chmod", "-R +x " + bin).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                openConnectSelect();
+                new ExploreDirectoryCommand(_shell, _grid).Execute(null);
+                _grid.SelectedItems = new[] { item(Css) };
+                new ExploreDirectoryCommand(_shell, _grid).Execute(null);
+                new CrmOpenOrganizationCommand(_shell).Execute(null);
+                TempProject.WaitFor(() => File.ReadAllLines(_recordFile).Length == 3);
+                var lines = File.ReadAllLines(_recordFile);
+                Assert.Contains(_temp.Directory, lines);
+                Assert.Contains(Path.GetDirectoryName(item(Css).FilePath), lines);
+                Assert.Contains("http://crm.example.local/solrevexdev", lines);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
         public void AutoUpdateCommand_TogglesAndSavesTheSetting()
         {
             _shell.OpenProjectFromFile(_temp.FilePath);
