@@ -8,6 +8,8 @@ using Xunit;
 
 namespace SolreVex.Tests
 {
+    // Shares MruList.Current with the view model tests, so it does not run beside them.
+    [Collection("CRM data")]
     public class CommonTests
     {
         [Fact]
