@@ -4,6 +4,7 @@ using System.ComponentModel.Composition;
 using Brinefen.Crm.Core;
 using Brinefen.Crm.Core.Plugin;
 using Microsoft.Xrm.Sdk;
+using PluginHost;
 using Xunit;
 
 namespace SolreVex.Tests
@@ -103,7 +104,7 @@ namespace SolreVex.Tests
         /// <summary>The host's services: context, organization service factory (no service) and tracing.</summary>
         private class TestHost : IServiceProvider, IOrganizationServiceFactory, ITracingService
         {
-            public readonly TestContext Context = new TestContext();
+            public readonly HostExecutionContext Context = new HostExecutionContext();
             public readonly List<string> Traces = new List<string>();
 
             public TestHost(string message, string entity, int stage, int depth)
@@ -122,37 +123,6 @@ namespace SolreVex.Tests
             public IOrganizationService CreateOrganizationService(Guid? userId) { return null; }
 
             public void Trace(string format, params object[] args) { this.Traces.Add(string.Format(format, args)); }
-        }
-
-        private class TestContext : IPluginExecutionContext
-        {
-            public int Stage { get; set; }
-            public IPluginExecutionContext ParentContext { get; set; }
-            public int Mode { get; set; }
-            public int IsolationMode { get; set; }
-            public int Depth { get; set; }
-            public string MessageName { get; set; }
-            public string PrimaryEntityName { get; set; }
-            public Guid? RequestId { get; set; }
-            public string SecondaryEntityName { get; set; }
-            public ParameterCollection InputParameters { get; } = new ParameterCollection();
-            public ParameterCollection OutputParameters { get; } = new ParameterCollection();
-            public ParameterCollection SharedVariables { get; } = new ParameterCollection();
-            public Guid UserId { get; set; }
-            public Guid InitiatingUserId { get; set; }
-            public Guid BusinessUnitId { get; set; }
-            public Guid OrganizationId { get; set; }
-            public string OrganizationName { get; set; }
-            public Guid PrimaryEntityId { get; set; }
-            public EntityImageCollection PreEntityImages { get; } = new EntityImageCollection();
-            public EntityImageCollection PostEntityImages { get; } = new EntityImageCollection();
-            public EntityReference OwningExtension { get; set; }
-            public Guid CorrelationId { get; set; }
-            public bool IsExecutingOffline { get; set; }
-            public bool IsOfflinePlayback { get; set; }
-            public bool IsInTransaction { get; set; }
-            public Guid OperationId { get; set; }
-            public DateTime OperationCreatedOn { get; set; }
         }
     }
 }
