@@ -193,7 +193,6 @@ namespace SolreVex.ViewModel
         {
             var profile = _connectionProfile ??
                           ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == Project?.Data.ConnectionId);
-            Disconnect();
             Connect(profile);
             CurrentSolution = Solutions.FirstOrDefault(s => s.Id == _lastSolutionId);
         }
