@@ -242,5 +242,23 @@ namespace SolreVex.Tests
                 }
             }
         }
+
+        [Fact]
+        public void RemovePublisherPrefixes_DropsOnlyAWholeLeadingFolder()
+        {
+            using (var temp = new TempProject("<BaseDirectory>web</BaseDirectory><RemovePublisherPrefixes>new_</RemovePublisherPrefixes>"))
+            {
+                var items = new BindingList<WorkspaceItem>();
+                using (connect(temp, items))
+                    Assert.Equal(temp.LocalFile(Path.Combine("scripts", "main.js")), find(items, Script).FilePath);
+            }
+            // "ne" is no folder of "new_/scripts/main.js", so the name keeps its folders.
+            using (var temp = new TempProject("<BaseDirectory>web</BaseDirectory><RemovePublisherPrefixes>ne</RemovePublisherPrefixes>"))
+            {
+                var items = new BindingList<WorkspaceItem>();
+                using (connect(temp, items))
+                    Assert.Equal(temp.LocalFile(Script), find(items, Script).FilePath);
+            }
+        }
     }
 }

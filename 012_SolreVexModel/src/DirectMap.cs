@@ -58,9 +58,9 @@ namespace SolreVex.Model
             Trace.Default.Debug($"WebResource directory:{s},{directoryName} filename={fileName}, relative={relativePath}");
             foreach (var prefix in _prefixes)
             {
-                // Prefixes use backslashes and a trailing separator so "new" matches "new\x.js"
-                // but not "newer\x.js".
-                var prefixToRemove = prefix.Replace("/", "\\") + "\\";
+                // Prefixes use the platform's directory separator, as relativePath does, and a
+                // trailing one so "new" matches "new/x.js" but not "newer/x.js".
+                var prefixToRemove = prefix.Replace('/', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 // Ordinal-culture StartsWith is case sensitive here, so prefix case must match the
                 // resource name.
                 if (relativePath.StartsWith(prefixToRemove))
