@@ -66,5 +66,20 @@ namespace SolreVex.Tests
             Assert.Throws<SerializationException>(() => SerializationHelper.DeserializeDc<ProjectConfiguration>(
                 "<ProjectConfiguration xmlns=\"http://schemas.datacontract.org/2004/07/SolreVex\"><AutoUpdate>false</AutoUpdate></ProjectConfiguration>"));
         }
+
+        [Fact]
+        public void GetFullFilePath_ExpandsVariablesInARelativePath()
+        {
+            var root = Path.GetTempPath();
+            Environment.SetEnvironmentVariable("SOLREVEX_SUB", "sub");
+
+            Assert.Equal(Path.Combine(root, "sub", "a.txt"), PublicFunc.GetFullFilePath(Path.Combine("%SOLREVEX_SUB%", "a.txt"), root, false));
+        }
+
+        [Fact]
+        public void NlogFileConfiguration_MissingFileGivesNoConfiguration()
+        {
+            Assert.Null(new NlogFileConfiguration(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".config").GetConfiguration());
+        }
     }
 }

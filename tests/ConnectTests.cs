@@ -75,7 +75,8 @@ namespace SolreVex.Tests
             Assert.DoesNotContain(profiles[1].ConnectionId, left);
             Assert.Contains(profiles[0].ConnectionId, left);
             Assert.Contains(profiles[2].ConnectionId, left);
-            ConnectionList.Current.Delete(profiles[0].ConnectionId);
+            Assert.False(ConnectionList.Current.Delete(profiles[1].ConnectionId));
+            Assert.True(ConnectionList.Current.Delete(profiles[0].ConnectionId));
             ConnectionList.Current.Delete(profiles[2].ConnectionId);
         }
 
@@ -89,6 +90,7 @@ namespace SolreVex.Tests
             var back = CrmConnectionInfo2016.Parse(secure);
             Assert.Equal("Pass@word1", back.Password);
             Assert.Equal(clear, back.GetConnectionStringClearText());
+            Assert.DoesNotContain("Pass@word1", CrmConnectionInfo2016.Parse(clear.Replace("Password=", "password=")).GetConnectionStringSecure());
         }
 
         [Theory]
@@ -99,6 +101,7 @@ namespace SolreVex.Tests
         [InlineData("Server=http://crm/org;User ID=u;Password=p;", AuthenticationProviderType.LiveId)]
         [InlineData("Server=http://crm/org;User ID=u;Password=p;AuthenticationType=AD;", AuthenticationProviderType.ActiveDirectory)]
         [InlineData("Server=http://crm/org;User ID=u;Domain=D;Authentication=LiveId;", AuthenticationProviderType.LiveId)]
+        [InlineData("Server=http://crm/org;User ID=u;Password=p;Authentication=;", AuthenticationProviderType.ActiveDirectory)]
         public void AuthTypeIsTakenFromTheStringElseInferred(string connectionString, AuthenticationProviderType expected)
         {
             var info = CrmConnectionInfo2016.Parse(connectionString);

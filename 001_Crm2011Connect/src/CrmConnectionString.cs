@@ -184,12 +184,12 @@ namespace Crm2011.Connect
 				// With no password, Username, Password and Domain are left out of the output
 				// entirely, even if they hold values.
 				if (DefaultCredentials)
-					if (t.Key == "Username" || t.Key == "Password" || t.Key == "Domain")
+					if (string.Equals(t.Key, "Username", StringComparison.OrdinalIgnoreCase) || string.Equals(t.Key, "Password", StringComparison.OrdinalIgnoreCase) || string.Equals(t.Key, "Domain", StringComparison.OrdinalIgnoreCase))
 						continue;
 
 				// Only the Password value is encrypted, and only for the secure form. Every other
 				// token is written as stored.
-				s = s.AppendFormat("{0}={1};", t.Key, secure && t.Key == "Password" ? encryptString(t.Value) : t.Value);
+				s = s.AppendFormat("{0}={1};", t.Key, secure && string.Equals(t.Key, "Password", StringComparison.OrdinalIgnoreCase) ? encryptString(t.Value) : t.Value);
 			}
 			return s.ToString();
 		}

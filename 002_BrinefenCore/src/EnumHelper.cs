@@ -29,6 +29,10 @@ namespace Brinefen.Core
                 // false. ArgumentNullException derives from ArgumentException.
                 return false;
             }
+            catch (OverflowException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

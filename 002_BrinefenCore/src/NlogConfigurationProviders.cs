@@ -66,6 +66,10 @@ namespace Brinefen.Core
 
             var exists = File.Exists(configFile);
             ConfigurationSourceInfo = "Path: " + configFile;
+            if (!exists)
+            {
+                return null;
+            }
 
             return new XmlLoggingConfiguration(configFile); 
         }

@@ -67,7 +67,7 @@ namespace Brinefen.Crm.Connect
                 _list.Remove(storedItem);
                 saveToDisc();
             }
-            return storedItem == null;
+            return storedItem != null;
         }
 
         private void saveToDisc()

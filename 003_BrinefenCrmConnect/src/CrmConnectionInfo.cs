@@ -93,13 +93,13 @@ namespace Brinefen.Crm.Connect
             {
                 // With no password, the user, password and domain entries are left out entirely,
                 // so the connection uses the current Windows credentials.
-                if (DefaultCredentials && (token.Key == "User ID" || token.Key == "Password" || token.Key == "Domain"))
+                if (DefaultCredentials && (string.Equals(token.Key, "User ID", StringComparison.OrdinalIgnoreCase) || string.Equals(token.Key, "Password", StringComparison.OrdinalIgnoreCase) || string.Equals(token.Key, "Domain", StringComparison.OrdinalIgnoreCase)))
                     continue;
 
                 // In secure mode the password becomes Base64 data protected for the current
                 // Windows user. Only that user can decrypt it when the string is passed back to
                 // the constructor.
-                builder = builder.AppendFormat("{0}={1};", token.Key, secure && token.Key == "Password" ? encryptString(token.Value) : token.Value);
+                builder = builder.AppendFormat("{0}={1};", token.Key, secure && string.Equals(token.Key, "Password", StringComparison.OrdinalIgnoreCase) ? encryptString(token.Value) : token.Value);
             }
 
             return builder.ToString();
@@ -112,7 +112,7 @@ namespace Brinefen.Crm.Connect
                 // If no setting is given, the type is inferred and stored through the setter.
                 // Reading this property therefore adds an "Authentication" entry to later output.
                 // The checks apply in order, and the first match decides.
-                if (!_tokens.ContainsKey("Authentication"))
+                if (!_tokens.ContainsKey("Authentication") || _tokens["Authentication"] == null)
                 {
                     if (OrganizationRootUrl != null && OrganizationRootUrl.Contains("dynamics.com")) AuthenticationType = AuthenticationProviderType.LiveId;
                     else if (!string.IsNullOrEmpty(Domain)) AuthenticationType = AuthenticationProviderType.ActiveDirectory;

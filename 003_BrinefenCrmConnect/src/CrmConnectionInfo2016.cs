@@ -68,7 +68,7 @@ namespace Brinefen.Crm.Connect
             if (connInfo.Tokens.ContainsKey("Authentication"))
             {
                 // In Early and unreleased versions the Authentication would be identified with the name "Authentication" instead of AuthenticationType
-                connInfo.AuthenticationProvider = connInfo.Tokens["Authentication"].ToLower() == "liveid" ? AuthenticationProviderType.LiveId : AuthenticationProviderType.ActiveDirectory;
+                connInfo.AuthenticationProvider = connInfo.Tokens["Authentication"]?.ToLower() == "liveid" ? AuthenticationProviderType.LiveId : AuthenticationProviderType.ActiveDirectory;
                 connInfo.Tokens.Remove("Authentication");
             }
             return connInfo;
@@ -93,8 +93,8 @@ namespace Brinefen.Crm.Connect
             StringBuilder builder = new StringBuilder(128);
             foreach (KeyValuePair<string, string> token in Tokens)
             {
-                if (DefaultCredentials && (token.Key == "User ID" || token.Key == "Password" || token.Key == "Domain")) continue;
-                builder = builder.AppendFormat("{0}={1};", token.Key, secure && token.Key == "Password" ? encryptString(token.Value) : token.Value);
+                if (DefaultCredentials && (string.Equals(token.Key, "User ID", StringComparison.OrdinalIgnoreCase) || string.Equals(token.Key, "Password", StringComparison.OrdinalIgnoreCase) || string.Equals(token.Key, "Domain", StringComparison.OrdinalIgnoreCase))) continue;
+                builder = builder.AppendFormat("{0}={1};", token.Key, secure && string.Equals(token.Key, "Password", StringComparison.OrdinalIgnoreCase) ? encryptString(token.Value) : token.Value);
             }
             return builder.ToString();
         }

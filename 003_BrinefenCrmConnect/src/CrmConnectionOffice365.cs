@@ -14,8 +14,8 @@ namespace Brinefen.Crm.Connect
             DeviceId = deviceId;
             DevicePassword = devicePassword;
             
-            // Logged last, once all fields including the device credentials are set.
-            Trace.Default.Info(string.Format("New CrmConnectionOffice365({0})", GetConnectionStringSecure()));
+            // Only the server is logged: the secure string keeps the user id and device password in clear text.
+            Trace.Default.Info(string.Format("New CrmConnectionOffice365({0})", ServerAddress));
         }
     }
 }

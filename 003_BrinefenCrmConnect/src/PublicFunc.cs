@@ -78,7 +78,7 @@ namespace Brinefen.Crm.Connect
                     ((File.GetAttributes(relativeTo) & FileAttributes.Directory) != FileAttributes.Directory))
                     relativeTo = Path.GetDirectoryName(relativeTo);
 
-                f = Path.GetFullPath(Path.Combine(relativeTo, filePath));
+                f = Path.GetFullPath(Path.Combine(relativeTo, f));
             }
             else
             {

@@ -97,7 +97,7 @@ namespace Crm2011.Framework.Connect
 				saveToDisc();
 			}
 			
-			return listItem == null;
+			return listItem != null;
 		}
 
 		private void saveToDisc()

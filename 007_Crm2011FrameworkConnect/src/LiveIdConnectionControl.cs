@@ -34,7 +34,7 @@ namespace Crm2011.Framework.Connect
 			                       		Password = textPassword.Text,
 			                       		DeviceId = _textDeviceId,
 			                       		DevicePassword = _textDevicePassword,
-			                       		AuthenticationType = AuthenticationProviderType.ActiveDirectory
+			                       		AuthenticationType = AuthenticationProviderType.LiveId
 			                       	};
 			return connectionString;
 		}

@@ -100,7 +100,7 @@ namespace SolreVex
                 if (File.Exists(relativeTo) && ((File.GetAttributes(relativeTo) & FileAttributes.Directory) != FileAttributes.Directory))
                     relativeTo = Path.GetDirectoryName(relativeTo);
 
-                fullPath = Path.GetFullPath(Path.Combine(relativeTo, filePath));
+                fullPath = Path.GetFullPath(Path.Combine(relativeTo, fullPath));
             }
             else
                 fullPath = Path.GetFullPath(fullPath);

@@ -136,7 +136,7 @@ namespace SolreVex
                 if (relativeTo == null) throw new ApplicationException("Relative path cannot be null!");
 
                 //Relative directory
-                newPathName = Path.GetFullPath(Path.Combine(relativeTo, filePath));
+                newPathName = Path.GetFullPath(Path.Combine(relativeTo, newPathName));
             }
             else
             {

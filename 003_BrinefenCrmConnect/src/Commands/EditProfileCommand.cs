@@ -23,6 +23,7 @@ namespace Brinefen.Crm.Connect.Commands
             {
                 _view.CurrentProfile = editor.GetConnectionProfile();
             }
+            editor.Dispose();
         }
 
         /// <summary>

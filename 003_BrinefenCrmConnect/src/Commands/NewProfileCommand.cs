@@ -26,6 +26,7 @@ namespace Brinefen.Crm.Connect.Commands
             {
                 _view.CurrentProfile = editor.GetConnectionProfile();
             }
+            editor.Dispose();
         }
 
         public Boolean CanExecute(Object parameter)

@@ -32,6 +32,7 @@ namespace Crm2011.Framework.Connect.Commands
                 _view.CurrentProfile = connectionView.GetConnectionProfile();
 
             }
+            connectionView.Dispose();
         }
 
         public bool CanExecute(object parameter)

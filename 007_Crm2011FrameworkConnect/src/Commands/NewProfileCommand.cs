@@ -34,6 +34,7 @@ namespace Crm2011.Framework.Connect.Commands
 			{
 				_view.CurrentProfile = editor.GetConnectionProfile();
 			}
+			editor.Dispose();
 		}
 
 		public bool CanExecute(object parameter)

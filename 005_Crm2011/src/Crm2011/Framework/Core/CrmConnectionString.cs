@@ -116,7 +116,7 @@ namespace Crm2011.Framework.Core
                 // With no password, the credential keys are left out so the string signs in with
                 // default credentials.
                 if (this.DefaultCredentials
-                    && (token.Key == "User ID"|| token.Key == "Password"|| token.Key == "Domain"))
+                    && (string.Equals(token.Key, "User ID", StringComparison.OrdinalIgnoreCase) || string.Equals(token.Key, "Password", StringComparison.OrdinalIgnoreCase) || string.Equals(token.Key, "Domain", StringComparison.OrdinalIgnoreCase)))
                 {
                     continue;
                 }
@@ -126,7 +126,7 @@ namespace Crm2011.Framework.Core
                 res = res.AppendFormat(
                     "{0}={1};",
                     token.Key,
-                    secure && token.Key == "Password"
+                    secure && string.Equals(token.Key, "Password", StringComparison.OrdinalIgnoreCase)
                     ? encryptString(token.Value)
                     : token.Value);
             }

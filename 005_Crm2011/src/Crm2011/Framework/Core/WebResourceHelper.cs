@@ -45,10 +45,9 @@ namespace Crm2011.Framework.Core
 		{
 			var ext = GetDesc (webResource).FileExtenstion;
 			if (!webResource.Name.EndsWith (ext)) {
-				// Rebuilding the path from its directory and file name keeps the name as given and
-				// appends the extension, e.g. "new_/main" becomes "new_/main.js". EndsWith is
-				// case-sensitive, so ".JS" still gets ".js" added.
-				return System.IO.Path.Combine (System.IO.Path.GetDirectoryName (webResource.Name), System.IO.Path.GetFileName (webResource.Name)) + ext;				
+				// The name is kept as given and the extension appended, e.g. "new_/main" becomes
+				// "new_/main.js". EndsWith is case-sensitive, so ".JS" still gets ".js" added.
+				return webResource.Name + ext;
 			}
 
 			return webResource.Name;
