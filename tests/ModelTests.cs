@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using SolreVex.Connector.Crm2011;
 using SolreVex.Model;
+using SolreVex.Model.FileSystem;
 using Xunit;
 
 namespace SolreVex.Tests
@@ -92,7 +93,12 @@ namespace SolreVex.Tests
             using (var temp = new TempProject())
             {
                 IProjectConfigurationProvider template = new ProjectDefaultConfigurationProvider();
-                var config = template.GetConfiguration();
+                // The template is found next to the binary, whatever the current directory.
+                var cwd = Directory.GetCurrentDirectory();
+                Directory.SetCurrentDirectory(temp.Directory);
+                ProjectConfiguration config;
+                try { config = template.GetConfiguration(); }
+                finally { Directory.SetCurrentDirectory(cwd); }
                 Assert.NotEqual(Guid.Empty, config.ConnectionId);
                 var fileName = Path.Combine(temp.Directory, "Fresh.seproj");
                 ProjectFileConfigurationProvider.Save(config, fileName);
@@ -223,6 +229,41 @@ namespace SolreVex.Tests
                     using (var organization = new CrmOrganization(CrmDataFixture.ConnectionString, "SolreVex"))
                         Assert.Equal("<html>new</html>", FileEncoding.UTF8DecodeFrom64(organization.DownloadWebResource(page.WebResourceId).Content));
                 }
+            }
+        }
+
+        [Fact]
+        public void RemovingAnItem_KeepsTheFilesOfTheOthersWatched()
+        {
+            using (var temp = new TempProject())
+            {
+                foreach (var name in new[] { Script, Css, Page, ManagedXsl, "new_/data/config.xml" })
+                    Directory.CreateDirectory(Path.GetDirectoryName(temp.LocalFile(name)));
+                var items = new BindingList<WorkspaceItem>();
+                using (var project = connect(temp, items))
+                {
+                    var second = items[1];
+                    items.RemoveAt(0);
+                    File.WriteAllText(second.FilePath, "changed");
+                    TempProject.WaitFor(() => second.SyncState != FileSyncState.FileNotDownloaded);
+                }
+            }
+        }
+
+        [Fact]
+        public void FileObserver_AHandlerThatUnsubscribesItselfLeavesTheNextNotified()
+        {
+            using (var temp = new TempProject())
+            using (var observer = new FileObserver())
+            {
+                var seen = false;
+                FileObserver.FileChangedHandler once = null;
+                once = (sender, e) => observer.UnSubscribe(once);
+                observer.Subscribe(once);
+                observer.Subscribe((sender, e) => seen = true);
+                observer.RegisterFile(temp.FilePath);
+                File.AppendAllText(temp.FilePath, " ");
+                TempProject.WaitFor(() => seen);
             }
         }
 

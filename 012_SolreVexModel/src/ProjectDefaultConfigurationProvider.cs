@@ -8,13 +8,13 @@ namespace SolreVex.Model
     {
         ProjectConfiguration IProjectConfigurationProvider.GetConfiguration()
         {
-            // Relative path resolves against the current directory, not necessarily the binary
-            // directory.
-            if (!File.Exists("SolreVex.DefaultTemplate.seproj"))
+            // The template is looked up in the binary directory, whatever the current directory is.
+            var templateFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolreVex.DefaultTemplate.seproj");
+            if (!File.Exists(templateFile))
             {
                 throw new FileNotFoundException("Default configuration file cannot be found in SolreVex binary directory!");
             }
-            IProjectConfigurationProvider provider = new ProjectFileConfigurationProvider("SolreVex.DefaultTemplate.seproj");
+            IProjectConfigurationProvider provider = new ProjectFileConfigurationProvider(templateFile);
             ProjectConfiguration config = provider.GetConfiguration();
             // Each configuration built from the template gets its own fresh connection id.
             config.ConnectionId = Guid.NewGuid();

@@ -186,11 +186,12 @@ namespace SolreVex.Model
                         _fileObserver.RegisterFile(newItem.FilePath);
                     break;
                 case ListChangedType.ItemDeleted:
-                    // Index reads the list after removal, so it may hit a different item or be out
-                    // of range.
-                    var deletedItem = itemList[e.NewIndex];
-                    Trace.Default.Debug($"Item removed from workspace: {deletedItem.WebResourceName} --> {deletedItem.FileRelativePath}");
-                    _fileObserver.UnRegisterFile(deletedItem.FilePath);
+                    // The removed item is no longer in the list, so the files of the items left are
+                    // registered afresh.
+                    Trace.Default.Debug($"Item removed from workspace at {e.NewIndex}");
+                    _fileObserver.UnRegisterAll();
+                    foreach (var item in itemList.Where(i => i.FilePath != null))
+                        _fileObserver.RegisterFile(item.FilePath);
                     break;
                 case ListChangedType.ItemChanged:
                     var itemchanged = itemList[e.NewIndex];

@@ -34,13 +34,22 @@ namespace SolreVex.Model.FileSystem {
                 return;
             }
             // A queued event can still arrive after the file was unregistered; it is ignored here.
-            if( !_registeredFiles.ContainsKey( e.FullPath ) ) {
+            bool registered;
+            lock( _registeredFiles ) {
+                registered = _registeredFiles.ContainsKey( e.FullPath );
+            }
+            if( !registered ) {
                 Trace.Default.Warn( "FileChange for a file that is not registered!" );
                 return;
             }
             var args = new FileChangedEventArgs( e );
-            // Subscribers run in order. Once one sets Cancel, the later ones are skipped.
-            foreach( var subscription in _notificationSubscriptions ) {
+            // Subscribers run in order, from a copy so that one may subscribe or unsubscribe meanwhile.
+            // Once one sets Cancel, the later ones are skipped.
+            FileChangedHandler[] subscriptions;
+            lock( _notificationSubscriptions ) {
+                subscriptions = _notificationSubscriptions.ToArray();
+            }
+            foreach( var subscription in subscriptions ) {
                 subscription( this, args );
                 if( args.Cancel ) {
                     break;
@@ -50,12 +59,16 @@ namespace SolreVex.Model.FileSystem {
 
         public void Subscribe( FileChangedHandler subscriber ) {
             // The same handler may be added twice and will then be called twice.
-            _notificationSubscriptions.Add( subscriber );
+            lock( _notificationSubscriptions ) {
+                _notificationSubscriptions.Add( subscriber );
+            }
             Trace.Default.Debug( string.Format( "File observation subscription, count={0}", _notificationSubscriptions.Count ) );
         }
 
         public void UnSubscribe( FileChangedHandler subscriber ) {
-            _notificationSubscriptions.Remove( subscriber );
+            lock( _notificationSubscriptions ) {
+                _notificationSubscriptions.Remove( subscriber );
+            }
             Trace.Default.Debug( string.Format( "File observation unsubscription, count={0}", _notificationSubscriptions.Count ) );
         }
 
@@ -63,7 +76,9 @@ namespace SolreVex.Model.FileSystem {
             // The list is copied first because it is changed while being walked.
             var fileChangedHandlers = _notificationSubscriptions.ToArray();
             foreach( var fileChangedHandler in fileChangedHandlers ) {
-                _notificationSubscriptions.Remove( fileChangedHandler );
+                lock( _notificationSubscriptions ) {
+                    _notificationSubscriptions.Remove( fileChangedHandler );
+                }
             }
         }
 
@@ -89,7 +104,9 @@ namespace SolreVex.Model.FileSystem {
             }
             var watcher = new FileSystemwatcher2( fullPath );
             watcher.FileChangedDelayed += fileChangedDelayed;
-            _registeredFiles.Add( fullPath, watcher );
+            lock( _registeredFiles ) {
+                _registeredFiles.Add( fullPath, watcher );
+            }
             Trace.Default.Debug( string.Format( "Registered '{0}' for notification, count={1}", fullPath, _registeredFiles.Count ) );
         }
 
@@ -108,7 +125,9 @@ namespace SolreVex.Model.FileSystem {
             // a removed file.
             watcher.FileChangedDelayed -= fileChangedDelayed;
             watcher.Dispose();
-            _registeredFiles.Remove( fullPath );
+            lock( _registeredFiles ) {
+                _registeredFiles.Remove( fullPath );
+            }
             Trace.Default.Debug( string.Format( "Unregistered '{0}' from notification, count={1}", fullPath, _registeredFiles.Count ) );
         }
 
