@@ -68,12 +68,15 @@ namespace SolreVex.Tests
         }
 
         [Fact]
-        public void GetFullFilePath_ExpandsVariablesInARelativePath()
+        public void Paths_ExpandVariablesAndAreRelativeOnlyInsideTheRoot()
         {
             var root = Path.GetTempPath();
             Environment.SetEnvironmentVariable("SOLREVEX_SUB", "sub");
 
             Assert.Equal(Path.Combine(root, "sub", "a.txt"), PublicFunc.GetFullFilePath(Path.Combine("%SOLREVEX_SUB%", "a.txt"), root, false));
+            var web = Path.Combine(root, "web");
+            Assert.Equal(Path.Combine("js", "a.js"), FileNDirectory.GetRelativePath(Path.Combine(web, "js", "a.js"), web));
+            Assert.Equal(Path.Combine(web + "2", "a.js"), FileNDirectory.GetRelativePath(Path.Combine(web + "2", "a.js"), web));
         }
 
         [Fact]

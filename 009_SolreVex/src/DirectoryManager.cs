@@ -113,9 +113,8 @@ namespace SolreVex
 
         public string GetRelativePath(string filePath)
         {
-            if (!Path.IsPathRooted(filePath)) return filePath;
-            // Assumes a rooted path lies under BasePath, with the same casing and form; any other
-            // rooted path is cut wrongly.
+            // A rooted path outside BasePath is kept as it is.
+            if (!Path.IsPathRooted(filePath) || !filePath.StartsWith(BasePath, StringComparison.OrdinalIgnoreCase)) return filePath;
             return filePath.Remove(0, BasePath.Length);
         }
 

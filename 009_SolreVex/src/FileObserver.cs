@@ -32,8 +32,9 @@ namespace SolreVex
             if (e.ChangeType != WatcherChangeTypes.Changed)
                 return;
 
-            if (!_registeredFiles.ContainsKey(e.FullPath))
-                return;
+            lock (_registeredFiles)
+                if (!_registeredFiles.ContainsKey(e.FullPath))
+                    return;
 
             notifySubscribers(e.FullPath);
         }
@@ -41,17 +42,20 @@ namespace SolreVex
         #region consumer
         public void Subscribe(FileChangedHandler subscriber)
         {
-            _notificationSubscriptions.Add(subscriber);
+            lock (_notificationSubscriptions)
+                _notificationSubscriptions.Add(subscriber);
         }
         public void UnSubscribe(FileChangedHandler subscriber)
         {
-            _notificationSubscriptions.Remove(subscriber);
+            lock (_notificationSubscriptions)
+                _notificationSubscriptions.Remove(subscriber);
         }
         public void UnSubscribeAll()
         {
             var handlers = _notificationSubscriptions.ToArray();
             foreach (var handler in handlers)
-                _notificationSubscriptions.Remove(handler);
+                lock (_notificationSubscriptions)
+                    _notificationSubscriptions.Remove(handler);
         }
         #endregion consumer
 
@@ -67,7 +71,8 @@ namespace SolreVex
             Trace.Default.Debug("Register file notification {0}", fullPath);
             FileSystemwatcher2 fsWatcher = new FileSystemwatcher2(fullPath);
             fsWatcher.FileChangedDelayed += fileChangedDelayed;
-            _registeredFiles.Add(fullPath, fsWatcher);
+            lock (_registeredFiles)
+                _registeredFiles.Add(fullPath, fsWatcher);
         }
 
         public void UnRegisterFile(string fullPath)
@@ -79,7 +84,8 @@ namespace SolreVex
             FileSystemwatcher2 fileSystemwatcher = _registeredFiles[fullPath];
             fileSystemwatcher.FileChangedDelayed -= fileChangedDelayed;
             fileSystemwatcher.Dispose();
-            _registeredFiles.Remove(fullPath);
+            lock (_registeredFiles)
+                _registeredFiles.Remove(fullPath);
         }
 
         public void UnRegisterAll()
@@ -96,7 +102,10 @@ namespace SolreVex
         private void notifySubscribers(string fullPath)
         {
             FileChangedEventArgs eventArgs = new FileChangedEventArgs(new FileInfo(fullPath));
-            foreach (FileChangedHandler subscriber in _notificationSubscriptions)
+            FileChangedHandler[] subscribers;
+            lock (_notificationSubscriptions)
+                subscribers = _notificationSubscriptions.ToArray();
+            foreach (FileChangedHandler subscriber in subscribers)
             {
                 // delegate the change to the consumer
                 subscriber(this, eventArgs);

@@ -42,12 +42,19 @@ namespace SolreVex
                 CollectionUpdate(this, e);
         }
 
+        protected override void ClearItems()
+        {
+            foreach (T item in this)
+                item.PropertyChanged -= onItemPropertyChanged;
+            base.ClearItems();
+        }
+
         private void itemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             var added = e.NewItems;
             var removed = e.OldItems;
-            // Replace and Move throw ArgumentOutOfRangeException. Reset, as from Clear, leaves old
-            // handlers attached, since no old items are reported.
+            // Replace rewires the swapped item; Move keeps the same items. Reset reports no old
+            // items, so ClearItems unwires them before clearing.
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Remove:
@@ -61,6 +68,14 @@ namespace SolreVex
                         foreach (INotifyPropertyChanged item in e.NewItems)
                             //Added items
                             item.PropertyChanged += onItemPropertyChanged;
+                    break;
+                case NotifyCollectionChangedAction.Replace:
+                    foreach (INotifyPropertyChanged item in e.OldItems)
+                        item.PropertyChanged -= onItemPropertyChanged;
+                    foreach (INotifyPropertyChanged item in e.NewItems)
+                        item.PropertyChanged += onItemPropertyChanged;
+                    break;
+                case NotifyCollectionChangedAction.Move:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();

@@ -52,7 +52,7 @@ namespace SolreVex
                 int lineBreakIndex = line.LastIndexOfAny(spaces, minBreakColumn);
                 if (lineBreakIndex < startIndex)
                 {
-                    lineBreakIndex = minBreakColumn;
+                    lineBreakIndex = minBreakColumn - 1;
                 }
                 sb.AppendLine(line.Substring(startIndex, lineBreakIndex - startIndex + 1).TrimEnd());
                 startIndex = lineBreakIndex + 1;

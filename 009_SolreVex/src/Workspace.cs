@@ -33,12 +33,13 @@ namespace SolreVex
 
             Trace.Default.Info("Initializing project workspace! Web-Resource base directory='{0}'", webResourceBaseDirectory);
 
+            // Variables are expanded before rooting, so "%X%\scripts" with an absolute X is not put
+            // under the project directory.
+            webResourceBaseDirectory = Environment.ExpandEnvironmentVariables(webResourceBaseDirectory);
             if (!Path.IsPathRooted(webResourceBaseDirectory))
                 webResourceBaseDirectory = Path.GetFullPath(Path.Combine(projectDirectory, webResourceBaseDirectory));
 
-            // Expansion runs after rooting, so a relative value such as "%X%\scripts" is first
-            // combined with the project directory before its variable is expanded.
-            string expandedPath = Environment.ExpandEnvironmentVariables(webResourceBaseDirectory);
+            string expandedPath = webResourceBaseDirectory;
             WebResourcesBasePath = Path.GetFullPath(expandedPath);
             Trace.Default.Debug("Web-Resource full path='{0}'", WebResourcesBasePath);
             if (!Directory.Exists(WebResourcesBasePath))
@@ -144,10 +145,9 @@ namespace SolreVex
             // set the sync status of the mappings
             foreach (WebResource webResource in webResources)
             {
-                // This assumes every resource got a mapping in createMap. A resource that no
-                // mapper matched, or that threw, would make this null.
+                // A resource that no mapper matched, or whose mapper threw, has no mapping.
                 MappingModel mapping = Mappings.GetMapping(webResource);
-                if (mapping.FileInfo == null)
+                if (mapping == null || mapping.FileInfo == null)
                     continue;
 
                 if (compare(mapping.FileInfo.FullName, webResource))

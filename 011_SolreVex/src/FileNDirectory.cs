@@ -81,18 +81,18 @@ namespace SolreVex
 
             #region File not in our root folder!
 
-            // This is a plain case-insensitive text prefix test, not a folder-by-folder
-            // comparison.
-            if (!fileOrDirectory.StartsWith(relativeRootPath, System.StringComparison.InvariantCultureIgnoreCase))
+            // A case-insensitive prefix test against the root with one trailing separator, so a
+            // sibling folder whose name starts with the root's name is not inside it.
+            var root = relativeRootPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            if (!fileOrDirectory.StartsWith(root, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return fileOrDirectory;
             }
 
             #endregion
 
-            // The remainder keeps the separator when the root has none at its end. Root "C:\p" and
-            // "C:\p\a.js" give "\a.js".
-            return fileOrDirectory.Remove(0, relativeRootPath.Length);
+            // Root "C:\p" and "C:\p\a.js" give "a.js".
+            return fileOrDirectory.Remove(0, root.Length);
         }
     }
 }

@@ -125,7 +125,7 @@ namespace SolreVex.Shell {
         void viewModelPropertyChanged(object sender, PropertyChangedEventArgs e) {
             switch (e.PropertyName) {
                 case "SelectedSolution":
-                    this.SolutionSelector.Value = this._viewModel.SelectedSolution.UniqueName;
+                    this.SolutionSelector.Value = this._viewModel.SelectedSolution?.UniqueName;
                     break;
                 case "ProjectLoadStatus":
                     projectStatusChanged();
