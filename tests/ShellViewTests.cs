@@ -46,6 +46,10 @@ namespace SolreVex.Tests
                 shell.Connect(new ConnectionProfile { ConnectionId = Guid.NewGuid(), ConnectionName = "Dev", ConnectionString = CrmDataFixture.ConnectionString });
                 Assert.Equal("SolreVex - Demo", view.Text);
                 Assert.Equal("Connected", find<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>(view, s => true).Panels[1].Text);
+                // A reset of the solution list that still holds its entries keeps them in the selector.
+                var solutions = find<ComboBox>(view, c => true);
+                shell.Solutions.ResetBindings();
+                Assert.Equal(shell.Solutions.Count, solutions.Items.Count);
 
                 // The ribbon enables a tool once its command can run; a click runs the command.
                 var disconnect = find<Button>(view, b => b.Text == "Disconnect");

@@ -16,19 +16,22 @@ namespace SolreVex.Connector.Crm2011
             // Framework.
             var d = new RequestHandler(orgService.Execute);
 
-            // A server error reaches the callback as result, with a null response.
+            // A server error reaches the callback as result, with a null response. The callback runs
+            // once: its own exceptions are not taken for a server error.
             d.BeginInvoke(request, ar =>
             {
+                OrganizationResponse retVal;
                 try
                 {
-                    var retVal = d.EndInvoke(ar);
-                    requestCompleted(retVal, ar.AsyncState, null);
+                    retVal = d.EndInvoke(ar);
                 }
                 catch (Exception ex)
                 {
                     Trace.LogException(Trace.Default, ex);
                     requestCompleted(null, ar.AsyncState, ex);
+                    return;
                 }
+                requestCompleted(retVal, ar.AsyncState, null);
             }, addData);
         }
     }

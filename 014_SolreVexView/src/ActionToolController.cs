@@ -94,9 +94,11 @@ namespace SolreVex.View
 			switch (e.ListChangedType)
 			{
 				case ListChangedType.Reset:
-					// Empties the displayed entries. They return only through later ItemAdded
-					// events.
+					// Rebuilds the displayed entries from the items the list still holds.
 					_comboBoxTool.ValueList = new ValueList();
+					foreach (var listItem in items)
+						_comboBoxTool.ValueList.ValueListItems.Add(listItem.GetType().GetProperty(_dataMember).GetValue(listItem, null),
+							listItem.GetType().GetProperty(_displayMember).GetValue(listItem, null).ToString());
 					break;
 				case ListChangedType.ItemAdded:
 					var newItem = items[e.NewIndex];
@@ -214,6 +216,7 @@ namespace SolreVex.View
 		public void CloseView()
 		{
 					_viewModel.PropertyChanged -= viewModelOnPropertyChanged;
+			_toolbarsManager.ToolClick -= ultraToolbarsManager1ToolClick;
 			// Stop ticks before disposing so no tick runs during disposal.
 			_timer1.Enabled = false;
 			_timer1.Dispose();

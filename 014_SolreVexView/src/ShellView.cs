@@ -171,7 +171,7 @@ namespace SolreVex.View
             {
                 _toolbarsManagerView.Dispose();
             }
-            _shellViewModel.CloseProject();
+            _shellViewModel?.CloseProject();
             Close();
         }
 

@@ -60,8 +60,8 @@ namespace Brinefen.Crm.Core.Plugin
 
         private string renderMessage(LogLevel level, string message)
         {
-            // The 12-hour "hh" format has no AM/PM marker, so 1 PM and 1 AM both print as 01.
-            return string.Format("{0} [{1}]: {2}", DateTime.Now.ToString("hh:mm:ss,fff"), level, message);
+            // The 24-hour "HH" format tells 1 AM (01) from 1 PM (13).
+            return string.Format("{0} [{1}]: {2}", DateTime.Now.ToString("HH:mm:ss,fff"), level, message);
         }
     }
 }

@@ -33,6 +33,7 @@ namespace ScripEase.UI
                 _viewModel.EventAggregator.GetEvent<ConnectionChangedEvent>().
                     Publish(new ConnectionChangedEventArgs(connectionString.GetConnectionStringClearText()));
             }
+            dialog.Dispose();
         }
 
         public bool CanExecute(object parameter)

@@ -36,6 +36,7 @@ namespace ScripEase.UI {
             if (result == DialogResult.OK) {
                 _viewModel.OpenProject(dialog.FileName);
             }
+            dialog.Dispose();
         }
 
         public bool CanExecute(object parameter) {

@@ -31,6 +31,7 @@ namespace SolreVex.ViewModel.Commands
             DialogResult drt = dlg.ShowDialog();
             // Cancelling the dialog connects nothing.
             if (drt == DialogResult.OK) _viewViewModel.Connect(dlg.CurrentProfile);
+            dlg.Dispose();
         }
 
         public bool CanExecute(object parameter)
