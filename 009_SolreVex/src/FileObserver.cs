@@ -52,10 +52,12 @@ namespace SolreVex
         }
         public void UnSubscribeAll()
         {
-            var handlers = _notificationSubscriptions.ToArray();
-            foreach (var handler in handlers)
-                lock (_notificationSubscriptions)
+            lock (_notificationSubscriptions)
+            {
+                var handlers = _notificationSubscriptions.ToArray();
+                foreach (var handler in handlers)
                     _notificationSubscriptions.Remove(handler);
+            }
         }
         #endregion consumer
 

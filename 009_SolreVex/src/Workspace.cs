@@ -39,8 +39,7 @@ namespace SolreVex
             if (!Path.IsPathRooted(webResourceBaseDirectory))
                 webResourceBaseDirectory = Path.GetFullPath(Path.Combine(projectDirectory, webResourceBaseDirectory));
 
-            string expandedPath = webResourceBaseDirectory;
-            WebResourcesBasePath = Path.GetFullPath(expandedPath);
+            WebResourcesBasePath = Path.GetFullPath(webResourceBaseDirectory);
             Trace.Default.Debug("Web-Resource full path='{0}'", WebResourcesBasePath);
             if (!Directory.Exists(WebResourcesBasePath))
             {

@@ -97,16 +97,19 @@ namespace SolreVex.View
 					// Rebuilds the displayed entries from the items the list still holds.
 					_comboBoxTool.ValueList = new ValueList();
 					foreach (var listItem in items)
-						_comboBoxTool.ValueList.ValueListItems.Add(listItem.GetType().GetProperty(_dataMember).GetValue(listItem, null),
-							listItem.GetType().GetProperty(_displayMember).GetValue(listItem, null).ToString());
+						addToValueList(listItem);
 					break;
 				case ListChangedType.ItemAdded:
-					var newItem = items[e.NewIndex];
-					var value = newItem.GetType().GetProperty(_dataMember).GetValue(newItem, null);
-					var item = newItem.GetType().GetProperty(_displayMember).GetValue(newItem, null).ToString();
-					_comboBoxTool.ValueList.ValueListItems.Add(value, item);
+					addToValueList(items[e.NewIndex]);
 					break;
 			}
+		}
+
+		void addToValueList(T newItem)
+		{
+			var value = newItem.GetType().GetProperty(_dataMember).GetValue(newItem, null);
+			var item = newItem.GetType().GetProperty(_displayMember).GetValue(newItem, null).ToString();
+			_comboBoxTool.ValueList.ValueListItems.Add(value, item);
 		}
 
 		void disposeManagedResources()

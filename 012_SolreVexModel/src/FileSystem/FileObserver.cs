@@ -73,10 +73,10 @@ namespace SolreVex.Model.FileSystem {
         }
 
         public void UnSubscribeAll() {
-            // The list is copied first because it is changed while being walked.
-            var fileChangedHandlers = _notificationSubscriptions.ToArray();
-            foreach( var fileChangedHandler in fileChangedHandlers ) {
-                lock( _notificationSubscriptions ) {
+            lock( _notificationSubscriptions ) {
+                // The list is copied first because it is changed while being walked.
+                var fileChangedHandlers = _notificationSubscriptions.ToArray();
+                foreach( var fileChangedHandler in fileChangedHandlers ) {
                     _notificationSubscriptions.Remove( fileChangedHandler );
                 }
             }
