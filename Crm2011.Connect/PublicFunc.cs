@@ -40,26 +40,25 @@ namespace Crm2011.Connect
 
 			var sb = new StringBuilder();
 			var pos = 0;
-			var lineBreakAt = lineBreakColumn;
 
 			do
 			{
 				// Callers pass only lines longer than the column, so this index stays inside the
 				// line.
-				var chat = pos + lineBreakColumn;
+				var windowEnd = pos + lineBreakColumn;
 				// The break goes after the last space or hyphen in the window. A hyphen stays on
 				// the line, and a trailing space is trimmed.
-				var idx = line.LastIndexOfAny(chars, chat);
+				var idx = line.LastIndexOfAny(chars, windowEnd);
 
 				// With no break character in the window, the line is cut hard. With column 10,
 				// "abcdefghijklmnop" gives "abcdefghijk" and then "lmnop".
 				if (idx < pos)
-					idx = chat;
+					idx = windowEnd;
 
 				sb.AppendLine(line.Substring(pos, idx - pos + 1).TrimEnd());
 				pos = idx + 1;
 
-			} while (pos < line.Length - lineBreakAt);
+			} while (pos < line.Length - lineBreakColumn);
 
 			sb.Append(line.Substring(pos, line.Length - pos));
 
