@@ -38,7 +38,7 @@ namespace SolreVex
             {
                 if (ctx != null)
                 {
-                    ((IDisposable)ctx).Dispose();
+                    ctx.Dispose();
                 }
             }
         }
@@ -50,20 +50,18 @@ namespace SolreVex
             {
                 // Only these web resource type codes are fetched from the server; the managed and
                 // customizable filters then run in memory after ToList.
-                var myExpressionPredicate = ctx.WebResourceSet.Where(
-                wr => (wr.WebResourceType.Value == 3 ||
-                        wr.WebResourceType.Value == 9 ||
-                        wr.WebResourceType.Value == 2 ||
-                        wr.WebResourceType.Value == 4 ||
-                        wr.WebResourceType.Value == 1))
+                // The in-memory Where is deferred but runs only over the list already fetched, so
+                // enumerating after the context is disposed does not go back to the server.
+                return ctx.WebResourceSet.Where(
+                wr => (wr.WebResourceType.Value == WebResourceType.Script ||
+                        wr.WebResourceType.Value == WebResourceType.StylesheetXsl ||
+                        wr.WebResourceType.Value == WebResourceType.StyleSheetCss ||
+                        wr.WebResourceType.Value == WebResourceType.Data ||
+                        wr.WebResourceType.Value == WebResourceType.Webpage))
                     .ToList()
                     .Where(
                         wr => (includeManaged || wr.IsManaged.GetValueOrDefault() == false)
                               && (includeSystem || wr.IsCustomizable.Value));
-
-                // The in-memory Where is deferred but runs only over the list already fetched, so
-                // enumerating after the context is disposed does not go back to the server.
-                return myExpressionPredicate;
             }
         }
 
@@ -74,8 +72,7 @@ namespace SolreVex
             {
                 // Exact name match, limited to customizable web resources; returns null when
                 // nothing matches.
-                var myExpressionPredicate = ctx.WebResourceSet.FirstOrDefault(wr => wr.IsCustomizable.Value && wr.Name == webResourceName);
-                return myExpressionPredicate;
+                return ctx.WebResourceSet.FirstOrDefault(wr => wr.IsCustomizable.Value && wr.Name == webResourceName);
             }
         }
     }

@@ -27,16 +27,16 @@ namespace SolreVex
             // type means appending in number order.
             _values = new[]
                       {
-                          new WebResourceDescriptor(1, new[] {".html", ".htm"}),
-                          new WebResourceDescriptor(2, new[] {".css"}),
-                          new WebResourceDescriptor(3, new[] {".js"}),
-                          new WebResourceDescriptor(4, new[] {".xml"}),
-                          new WebResourceDescriptor(5, new[] {".png"}),
-                          new WebResourceDescriptor(6, new[] {".jpg"}),
-                          new WebResourceDescriptor(7, new[] {".gif"}),
-                          new WebResourceDescriptor(8, new[] {".xap"}),
-                          new WebResourceDescriptor(9, new[] {".xslt", ".xsl"}),
-                          new WebResourceDescriptor(10, new[] {".ico"})
+                          new WebResourceDescriptor(WebResourceType.Webpage, new[] {".html", ".htm"}),
+                          new WebResourceDescriptor(WebResourceType.StyleSheetCss, new[] {".css"}),
+                          new WebResourceDescriptor(WebResourceType.Script, new[] {".js"}),
+                          new WebResourceDescriptor(WebResourceType.Data, new[] {".xml"}),
+                          new WebResourceDescriptor(WebResourceType.ImagePng, new[] {".png"}),
+                          new WebResourceDescriptor(WebResourceType.ImageJpg, new[] {".jpg"}),
+                          new WebResourceDescriptor(WebResourceType.ImageGif, new[] {".gif"}),
+                          new WebResourceDescriptor(WebResourceType.Silverlight, new[] {".xap"}),
+                          new WebResourceDescriptor(WebResourceType.StylesheetXsl, new[] {".xslt", ".xsl"}),
+                          new WebResourceDescriptor(WebResourceType.Icon, new[] {".ico"})
                       };
         }
 
