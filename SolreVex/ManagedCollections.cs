@@ -51,20 +51,18 @@ namespace SolreVex
 
         private void itemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            var added = e.NewItems;
-            var removed = e.OldItems;
             // Replace rewires the swapped item; Move keeps the same items. Reset reports no old
             // items, so ClearItems unwires them before clearing.
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Remove:
-                    if (removed != null)
+                    if (e.OldItems != null)
                         foreach (INotifyPropertyChanged item in e.OldItems)
                             //Removed items
                             item.PropertyChanged -= onItemPropertyChanged;
                     break;
                 case NotifyCollectionChangedAction.Add:
-                    if (added != null)
+                    if (e.NewItems != null)
                         foreach (INotifyPropertyChanged item in e.NewItems)
                             //Added items
                             item.PropertyChanged += onItemPropertyChanged;

@@ -74,8 +74,7 @@ namespace SolreVex
 			// GetMapping ignores case.
 			foreach (var mapping in _mappings.ToArray()) //use array for removing while iterating
 			{
-				var mapp = mapping;
-				if (!webResources.Any(wr => wr.Name == mapp.WebResourceName && wr.WebResourceType.Value == mapp.WebResourceType))
+				if (!webResources.Any(wr => wr.Name == mapping.WebResourceName && wr.WebResourceType.Value == mapping.WebResourceType))
 				{
 					Trace.Default.Warn("Removing mapping {0}, excluding file", mapping.WebResourceName);
 					_mappings.Remove(mapping);
