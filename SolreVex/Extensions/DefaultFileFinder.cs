@@ -31,9 +31,9 @@ namespace SolreVex.Extensions
 
             // Only the last path segment is used for the search, so any directory part of the
             // expected path is ignored.
-            string starttPath = Path.GetFileName(relativePath);
+            string fileName = Path.GetFileName(relativePath);
 
-            if (string.IsNullOrEmpty(starttPath))
+            if (string.IsNullOrEmpty(fileName))
             {
                 Trace.Default.Warn("Cannot get filename from relative path {0}", relativePath);
                 return null;
@@ -41,13 +41,13 @@ namespace SolreVex.Extensions
 
             // Recursive search under the base path; the file name also acts as a search pattern,
             // so wildcard characters in it would match more files.
-            string[] filesWithMatchingName = Directory.GetFiles(_directoryManager.BasePath, starttPath, SearchOption.AllDirectories);
+            string[] filesWithMatchingName = Directory.GetFiles(_directoryManager.BasePath, fileName, SearchOption.AllDirectories);
 
             // An ambiguous guess is an error rather than a pick, so the wrong file is never bound
             // silently.
             if (filesWithMatchingName.Length > 1)
             {
-                throw new ApplicationException(string.Format("SolreVex found {0} files named {1}. Guessing failed!", filesWithMatchingName.Length, starttPath));
+                throw new ApplicationException(string.Format("SolreVex found {0} files named {1}. Guessing failed!", filesWithMatchingName.Length, fileName));
             }
 
             if (filesWithMatchingName.Length == 0) return null;
