@@ -29,8 +29,8 @@ namespace ScripEase.UI
                                                             &&
                                                             item.SyncStatus != FileSyncStatus.Unchanged.ToString()).
                 ToArray();
-            var list2 = list.Select(item => item.WebResourceName);
-            this._shellModel.Project.GetLatest(list2.ToArray());
+            var webResourceNames = list.Select(item => item.WebResourceName);
+            this._shellModel.Project.GetLatest(webResourceNames.ToArray());
         }
 
         /// <summary>
