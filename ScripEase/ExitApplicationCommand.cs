@@ -33,12 +33,11 @@ namespace ScripEase
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            var result = this._shellModel.ProjectLoadStatus != ProjectStatus.Loading &&
+            return this._shellModel.ProjectLoadStatus != ProjectStatus.Loading &&
                          !(this._viewModel.SelectedItems.Any(
                              item =>
                              item.SyncStatus == FileSyncStatus.UnchangedReadOnly.ToString() &&
                              item.SyncStatus == FileSyncStatus.Unchanged.ToString()));
-            return result;
         }
 
         public event EventHandler CanExecuteChanged;

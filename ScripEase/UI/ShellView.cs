@@ -119,8 +119,7 @@ namespace ScripEase.UI
 
                 case ProjectStatus.Connected:
                     var connectionString = new Crm2011.Connect.CrmConnectionString(args.Project.Data.ConnectionString);
-                    var url = connectionString.Url;
-                    ultraStatusBar1.Panels[1].Text = url;
+                    ultraStatusBar1.Panels[1].Text = connectionString.Url;
                     // The Script tab is made visible before it is selected.
                     RibbonTabScript.Visible = true;
                     ultraToolbarsManager1.Ribbon.SelectedTab = RibbonTabScript;
