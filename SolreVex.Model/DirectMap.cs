@@ -18,8 +18,7 @@ namespace SolreVex.Model
 
         public DirectMap(string[] prefixes, string baseDirectory, bool useDefaultWebRessourceFileExtension)
         {
-            var pr = string.Join(";", prefixes);
-            Trace.Default.Debug($"DirectMap.New({pr},{baseDirectory})");
+            Trace.Default.Debug($"DirectMap.New({string.Join(";", prefixes)},{baseDirectory})");
             _baseDirectory = baseDirectory;
             _useDefaultWebRessourceFileExtension = useDefaultWebRessourceFileExtension;
             // Longest prefixes first so "new_sub" is tried before "new" and the more specific one
@@ -32,16 +31,16 @@ namespace SolreVex.Model
             string directoryName;
             string fileName;
             // directory
-            var s = getDirectoryPart(webResourceName);
-            if (s != null)
+            var directoryPart = getDirectoryPart(webResourceName);
+            if (directoryPart != null)
             {
-                s = FileNDirectory.AlignDirectoryName(s);
+                directoryPart = FileNDirectory.AlignDirectoryName(directoryPart);
                 // The aligned part ends with a separator, so GetDirectoryName drops only that
                 // trailing separator.
-                directoryName = Path.GetDirectoryName(s);
+                directoryName = Path.GetDirectoryName(directoryPart);
                 // Remove uses the aligned length, so alignment must keep the directory part's
                 // length.
-                fileName = FileNDirectory.AlignFileName(webResourceName.Remove(0, s.Length));
+                fileName = FileNDirectory.AlignFileName(webResourceName.Remove(0, directoryPart.Length));
             }
             else
             {
@@ -55,7 +54,7 @@ namespace SolreVex.Model
             }
             var relativePath = Path.Combine(directoryName, fileName);
 
-            Trace.Default.Debug($"WebResource directory:{s},{directoryName} filename={fileName}, relative={relativePath}");
+            Trace.Default.Debug($"WebResource directory:{directoryPart},{directoryName} filename={fileName}, relative={relativePath}");
             foreach (var prefix in _prefixes)
             {
                 // Prefixes use the platform's directory separator, as relativePath does, and a

@@ -80,13 +80,13 @@ namespace SolreVex.Model
 
             // The static mapper, when configured, is put in the list before the direct mapper. The
             // direct mapper is always added.
-            var Mapper = new List<IWorkspaceMapper>();
+            var mappers = new List<IWorkspaceMapper>();
 
             if (!string.IsNullOrWhiteSpace(Data.MappingFileName))
             {
                 Trace.Default.Info($"Considering mapping file='{Data.MappingFileName}'");
                 StaticMappingFilePath = FileNDirectory.GetFullPath(Data.MappingFileName, ProjectDirectory);
-                Mapper.Add(new StaticMap(StaticMappingFilePath, baseDirectory));
+                mappers.Add(new StaticMap(StaticMappingFilePath, baseDirectory));
             }
 
             // "new_;abc_" gives two prefixes. Null or empty gives an empty array, not one empty
@@ -95,10 +95,10 @@ namespace SolreVex.Model
                 ? new string[0]
                 : Data.RemovePublisherPrefixes.Split(';');
 
-            Mapper.Add(new DirectMap(removePublisherPrefixesProperty, baseDirectory,
+            mappers.Add(new DirectMap(removePublisherPrefixesProperty, baseDirectory,
                 Data.UseDefaultWebRessourceFileExtension));
 
-            _workspace.Open(baseDirectory, Mapper);
+            _workspace.Open(baseDirectory, mappers);
         }
 
         public void Close()

@@ -63,10 +63,10 @@ namespace SolreVex.Model.FileSystem {
                 }
                 var readyItems = new List<QueueItem>();
                 while( _eventQueue.Count > 0 ) {
-                    var score = _eventQueue.Peek();
+                    var oldestItem = _eventQueue.Peek();
                     // The queue is in time order, so the first item that is still too young ends
                     // this pass and the rest wait for the next tick.
-                    if( DateTime.Now.Subtract( score.Fired ).TotalMilliseconds < _delay ) {
+                    if( DateTime.Now.Subtract( oldestItem.Fired ).TotalMilliseconds < _delay ) {
                         return;
                     }
                     var readyItem = _eventQueue.Dequeue();
