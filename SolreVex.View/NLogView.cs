@@ -50,7 +50,7 @@ namespace SolreVex.View
         /// Subscribes on Load, when the control has a handle, so Invoke in the receiver can marshal
         /// to the UI thread.
         /// </summary>
-        private void log4NetOutputLoad(object sender, EventArgs e)
+        private void nLogViewLoad(object sender, EventArgs e)
         {
             _viewModel.MessageReceived += nLogMessageReceiver;
         }
@@ -84,7 +84,7 @@ namespace SolreVex.View
             updateTimer.Start();
         }
 
-        private void timer1Tick(object sender, EventArgs e)
+        private void updateTimerTick(object sender, EventArgs e)
         {
             // One-shot: stopping here lets the next message restart the timer. MoveFirst selects
             // the newest row, and the layout suspended with the first row resumes.
@@ -184,7 +184,7 @@ namespace SolreVex.View
             // updateTimer
             // 
             this.updateTimer.Interval = 500;
-            this.updateTimer.Tick += new System.EventHandler(this.timer1Tick);
+            this.updateTimer.Tick += new System.EventHandler(this.updateTimerTick);
             // 
             // nLogControlControlDataSetBindingSource
             // 
@@ -203,7 +203,7 @@ namespace SolreVex.View
             this.Controls.Add(this.ultraGrid1);
             this.Name = "NLogView";
             this.Size = new System.Drawing.Size(471, 162);
-            this.Load += new System.EventHandler(this.log4NetOutputLoad);
+            this.Load += new System.EventHandler(this.nLogViewLoad);
             ((System.ComponentModel.ISupportInitialize)(this.ultraGrid1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nLogControlControlDataSetBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.controlDataSet)).EndInit();
