@@ -144,7 +144,7 @@ namespace SolreVex.View
 
 	internal class ToolbarsManagerView : IView
 	{
-		readonly Timer _timer1;
+		readonly Timer _canExecuteTimer;
 		ToolbarsManagerViewModel _viewModel;
 		readonly UltraToolbarsManager _toolbarsManager;
 		Control _parentControl;
@@ -152,12 +152,12 @@ namespace SolreVex.View
 		public ToolbarsManagerView(UltraToolbarsManager toolbarsManager)
 		{
 			_toolbarsManager = toolbarsManager;
-			_toolbarsManager.ToolClick += ultraToolbarsManager1ToolClick;
+			_toolbarsManager.ToolClick += toolbarsManagerToolClick;
 
 			// Starts disabled because the tick handler reads _viewModel, which is set only in
 			// Initialize.
-			_timer1 = new Timer { Enabled = false, Interval = 500 };
-			_timer1.Tick += timer1Tick;
+			_canExecuteTimer = new Timer { Enabled = false, Interval = 500 };
+			_canExecuteTimer.Tick += canExecuteTimerTick;
 		}
 
 		public void Initialize(IViewModel viewModel, Control parentControl)
@@ -165,10 +165,10 @@ namespace SolreVex.View
 			_viewModel = (ToolbarsManagerViewModel)viewModel;
 			_viewModel.PropertyChanged += viewModelOnPropertyChanged;
 			_parentControl = parentControl;
-			_timer1.Enabled = true;
+			_canExecuteTimer.Enabled = true;
 		}
 
-		void ultraToolbarsManager1ToolClick(object sender, ToolClickEventArgs e)
+		void toolbarsManagerToolClick(object sender, ToolClickEventArgs e)
 		{
 			try
 			{
@@ -207,7 +207,7 @@ namespace SolreVex.View
 		/// <summary>
 		/// Polls CanExecute every 500 ms. Each command key is also used as a toolbar tool key.
 		/// </summary>
-		void timer1Tick(object sender, EventArgs e)
+		void canExecuteTimerTick(object sender, EventArgs e)
 		{
 			foreach (var item in _viewModel.Commands)
 			{
@@ -219,10 +219,10 @@ namespace SolreVex.View
 		public void CloseView()
 		{
 					_viewModel.PropertyChanged -= viewModelOnPropertyChanged;
-			_toolbarsManager.ToolClick -= ultraToolbarsManager1ToolClick;
+			_toolbarsManager.ToolClick -= toolbarsManagerToolClick;
 			// Stop ticks before disposing so no tick runs during disposal.
-			_timer1.Enabled = false;
-			_timer1.Dispose();
+			_canExecuteTimer.Enabled = false;
+			_canExecuteTimer.Dispose();
 		}
 
 		#region IDisposable Implementation
