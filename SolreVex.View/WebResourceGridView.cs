@@ -254,21 +254,21 @@ namespace SolreVex.View
 			{
 				// If nothing is selected, the current row is used instead. If there is no current
 				// row either, the list is empty.
-				var items = ultraGrid1.Selected.Rows.Cast<UltraGridRow>().Select(selectedRow => getDataRow(selectedRow)).ToList();
+				var items = ultraGrid1.Selected.Rows.Cast<UltraGridRow>().Select(selectedRow => getWorkspaceItem(selectedRow)).ToList();
 
 				if (!items.Any() && gridBindingSource.Current != null)
-					items.Add(getDataRow(gridBindingSource.Current));
+					items.Add(getWorkspaceItem(gridBindingSource.Current));
 
 				return items;
 			}
 		}
 
-		private WorkspaceItem getDataRow(UltraGridRow ultraGridRow)
+		private WorkspaceItem getWorkspaceItem(UltraGridRow ultraGridRow)
 		{
-			return getDataRow(ultraGridRow.ListObject);
+			return getWorkspaceItem(ultraGridRow.ListObject);
 		}
 
-		private WorkspaceItem getDataRow(object listObject)
+		private WorkspaceItem getWorkspaceItem(object listObject)
 		{
 			return (WorkspaceItem) listObject;
 		}
@@ -316,7 +316,7 @@ namespace SolreVex.View
 		{
 			// The pending states share a colour. States not listed keep whatever colour the row
 			// already has.
-			switch (getDataRow(row).SyncState)
+			switch (getWorkspaceItem(row).SyncState)
 			{
 				case FileSyncState.Conflict:
 					row.Appearance.BackColor = System.Drawing.Color.LightPink;
