@@ -42,7 +42,7 @@ namespace SolreVex.View
             Infragistics.Win.Appearance appearanceOnRight1 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane2 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedBottom, new System.Guid("f63faab4-f0fd-43f7-a51f-099ba09796ae"));
             Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane3 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("f36d91fe-1b77-491a-a3ab-fde8c42e4f39"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("f63faab4-f0fd-43f7-a51f-099ba09796ae"), -1);
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolExitApplication");
+            Infragistics.Win.UltraWinToolbars.ButtonTool toolExitApplication = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolExitApplication");
             Infragistics.Win.UltraWinToolbars.RibbonTab ribbonTabProject = new Infragistics.Win.UltraWinToolbars.RibbonTab("ribbonTabProject");
             Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroupProject = new Infragistics.Win.UltraWinToolbars.RibbonGroup("ribbonGroupProject");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolNewProject = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolProjectNew");
@@ -50,7 +50,7 @@ namespace SolreVex.View
             Infragistics.Win.UltraWinToolbars.ButtonTool toolConnect = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolConnect");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolDisconnect = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolCrmDisconnect");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolReconnect = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolReconnect");
-            Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroup2 = new Infragistics.Win.UltraWinToolbars.RibbonGroup("ribbonGroupSettings");
+            Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroupSettings = new Infragistics.Win.UltraWinToolbars.RibbonGroup("ribbonGroupSettings");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolEditProjectXml = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolEditProjectXml");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolEditProjectSettings = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolProjectEdit");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolEditStaticMappingXML = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolEditStaticMappingXml");
@@ -60,7 +60,7 @@ namespace SolreVex.View
             Infragistics.Win.UltraWinToolbars.ButtonTool toolPublish = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolPublishSelected");
             Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroupSolution = new Infragistics.Win.UltraWinToolbars.RibbonGroup("ribbonGroup1");
             Infragistics.Win.UltraWinToolbars.ComboBoxTool toolSolutionSelector = new Infragistics.Win.UltraWinToolbars.ComboBoxTool("toolSolutionSelector");
-            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool9 = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolOpenOrganization");
+            Infragistics.Win.UltraWinToolbars.ButtonTool toolOpenOrganization = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolOpenOrganization");
             Infragistics.Win.UltraWinToolbars.RibbonGroup ribbonGroupConflictResolution = new Infragistics.Win.UltraWinToolbars.RibbonGroup("ribbonGroupConflictResolution");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolGetLatestOverwrite = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolGetLatestOverwrite");
             Infragistics.Win.UltraWinToolbars.ButtonTool toolGetLatestMerge = new Infragistics.Win.UltraWinToolbars.ButtonTool("toolGetLatestMerge");
@@ -274,9 +274,9 @@ namespace SolreVex.View
             this.ultraToolbarsManager1.DockWithinContainer = this;
             this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(System.Windows.Forms.Form);
             this.ultraToolbarsManager1.MenuAnimationStyle = Infragistics.Win.UltraWinToolbars.MenuAnimationStyle.Slide;
-            buttonTool1.InstanceProps.IsFirstInGroup = true;
+            toolExitApplication.InstanceProps.IsFirstInGroup = true;
             this.ultraToolbarsManager1.Ribbon.ApplicationMenu.ToolAreaLeft.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            buttonTool1});
+            toolExitApplication});
             this.ultraToolbarsManager1.Ribbon.ApplicationMenuButtonImage = global::SolreVex.View.Properties.Resources.package_editors;
             ribbonTabProject.Caption = "Project";
             ribbonGroupProject.Caption = "Project";
@@ -288,16 +288,16 @@ namespace SolreVex.View
             toolConnect,
             toolDisconnect,
             toolReconnect});
-            ribbonGroup2.Caption = "Settings";
+            ribbonGroupSettings.Caption = "Settings";
             toolEditProjectXml.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             toolEditProjectSettings.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
-            ribbonGroup2.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            ribbonGroupSettings.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             toolEditProjectXml,
             toolEditProjectSettings,
             toolEditStaticMappingXML});
             ribbonTabProject.Groups.AddRange(new Infragistics.Win.UltraWinToolbars.RibbonGroup[] {
             ribbonGroupProject,
-            ribbonGroup2});
+            ribbonGroupSettings});
             ribbonTabScript.Caption = "Script";
             ribbonGroupCRM.Caption = "CRM";
             ribbonGroupCRM.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
@@ -307,10 +307,10 @@ namespace SolreVex.View
             toolPublish});
             ribbonGroupSolution.Caption = "Solution";
             toolSolutionSelector.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
-            buttonTool9.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
+            toolOpenOrganization.InstanceProps.PreferredSizeOnRibbon = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Normal;
             ribbonGroupSolution.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             toolSolutionSelector,
-            buttonTool9});
+            toolOpenOrganization});
             ribbonGroupConflictResolution.Caption = "Conflict Resolution";
             ribbonGroupConflictResolution.PreferredToolSize = Infragistics.Win.UltraWinToolbars.RibbonToolSize.Large;
             toolMerge.InstanceProps.IsFirstInGroup = true;
