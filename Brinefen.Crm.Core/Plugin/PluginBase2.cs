@@ -29,7 +29,7 @@ namespace Brinefen.Crm.Core.Plugin
             // The logic is resolved from the service locator by its type, and is disposed after
             // each execution.
             var logic = CurrentAssemblyServiceLocator.Current.GetExport<TLogic>();
-            using (IBusinessLogic bl = (IBusinessLogic)logic.Value)
+            using (IBusinessLogic bl = logic.Value)
             {
                 bl.Initialize(args, serviceFactory);
                 bl.Execute(serviceFactory.PluginExecutionContext.PrimaryEntityName);
