@@ -65,8 +65,7 @@ namespace Brinefen.Core
             var serializer = new DataContractJsonSerializer(t);
             // Malformed JSON, or JSON that does not fit type t, throws SerializationException.
             var memStream = new MemoryStream(Encoding.UTF8.GetBytes(jsonString));
-            var obj = serializer.ReadObject(memStream);
-            return obj;
+            return serializer.ReadObject(memStream);
         }
 
         #endregion
