@@ -49,10 +49,10 @@ namespace Brinefen.Crm.Core.Plugin
                     , this.GetType().Name
                     , context.UserId);
 
-                PluginContextLogger logger2 = new PluginContextLogger(this.GetType().Name);
+                PluginContextLogger contextLogger = new PluginContextLogger(this.GetType().Name);
                 // The context is written to disk before execution, and again after it, only when
                 // the PlugInData directory for this plugin exists.
-                logger2.LogContext(context, context.MessageName + "BeforeExecute");
+                contextLogger.LogContext(context, context.MessageName + "BeforeExecute");
 
                 // Unmet preconditions return normally, so the platform operation continues and
                 // this plugin does nothing.
@@ -64,7 +64,7 @@ namespace Brinefen.Crm.Core.Plugin
 
                 this.OnExecute(serviceFactory);
 
-                logger2.LogContext(context, context.MessageName + "AfterExecute");
+                contextLogger.LogContext(context, context.MessageName + "AfterExecute");
 
                 logger.Debug("{0}: Plugin completed successfully", this.GetType().Name);
             }
