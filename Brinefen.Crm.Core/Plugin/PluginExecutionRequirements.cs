@@ -15,8 +15,8 @@ namespace Brinefen.Crm.Core.Plugin
         /// <summary>
         /// No entity filter is set here, so the plugin runs for any entity at the given stage.
         /// </summary>
-        public PluginExecutionRequirements(int processingState) : this(null, new List<int>() { processingState }) { }
-        public PluginExecutionRequirements(string entityName, int processingState) : this(new List<string>() { entityName }, new List<int>() { processingState }) { }
+        public PluginExecutionRequirements(int processingStage) : this(null, new List<int>() { processingStage }) { }
+        public PluginExecutionRequirements(string entityName, int processingStage) : this(new List<string>() { entityName }, new List<int>() { processingStage }) { }
         public PluginExecutionRequirements(List<string> entityNames, List<int> processingStages)
         {
             this.EntityNames = entityNames;
