@@ -11,7 +11,7 @@ using Xunit;
 namespace SolreVex.Tests
 {
     /// <summary>
-    /// 003's connection profiles. ConnectionList keeps its file under %AppData%, fixed when the list
+    /// Brinefen.Crm.Connect's connection profiles. ConnectionList keeps its file under %AppData%, fixed when the list
     /// is first used, so the class points AppData (Mono expands the name as written) at a temporary
     /// folder unless the view model tests used the list first; it shares their collection, as
     /// both change the one list of the process.

@@ -11,7 +11,7 @@ using Xunit;
 namespace SolreVex.Tests
 {
     /// <summary>
-    /// A temporary project folder with a .seproj file, opened through 012's Project as the view
+    /// A temporary project folder with a .seproj file, opened through SolreVex.Model's Project as the view
     /// model opens it.
     /// </summary>
     public sealed class TempProject : IDisposable

@@ -12,7 +12,7 @@ using Xunit;
 namespace SolreVex.Tests
 {
     /// <summary>
-    /// 014's window wired to its view model as the Bootstrapper wires them.
+    /// SolreVex.View's window wired to its view model as the Bootstrapper wires them.
     /// </summary>
     [Collection("CRM data")]
     public class ShellViewTests
