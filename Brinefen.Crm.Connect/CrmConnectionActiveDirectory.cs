@@ -6,7 +6,7 @@ namespace Brinefen.Crm.Connect
     /// </summary>
     internal class CrmConnectionActiveDirectory : CrmConnectionInfo2016
     {
-        public CrmConnectionActiveDirectory(string discoveryUrl, string serverAddress, string userName, string password, string domain, string orgganizationUrl, string organizationName)
+        public CrmConnectionActiveDirectory(string discoveryUrl, string serverAddress, string userName, string password, string domain, string organizationUrl, string organizationName)
         {
             AuthenticationProvider = Microsoft.Xrm.Sdk.Client.AuthenticationProviderType.ActiveDirectory;
             DiscoveryUrl = discoveryUrl;
@@ -14,7 +14,7 @@ namespace Brinefen.Crm.Connect
             UserId = userName;
             Password = password;
             Domain = domain;
-            OrganizationUrl = orgganizationUrl;
+            OrganizationUrl = organizationUrl;
             OrganizationName = organizationName;
 
             // Logged only after every field is assigned, so the logged connection string reflects
