@@ -46,12 +46,12 @@ namespace Brinefen.Crm.Connect
         {
             GridTable.BeginLoadData();
             GridTable.Clear();
-            foreach (ConnectionProfile comboListRow in ConnectionList.Current.Items)
+            foreach (ConnectionProfile profile in ConnectionList.Current.Items)
             {
                 Brinefen.Crm.Connect.Controls.ControlBindingDataSet.GridListRow listRow = GridTable.NewGridListRow();
-                listRow.ConnectionId = comboListRow.ConnectionId;
-                listRow.ConnectionName = comboListRow.ConnectionName;
-                listRow.ConnectionString = comboListRow.ConnectionString;
+                listRow.ConnectionId = profile.ConnectionId;
+                listRow.ConnectionName = profile.ConnectionName;
+                listRow.ConnectionString = profile.ConnectionString;
                 
                 GridTable.AddGridListRow(listRow);
             }
@@ -66,9 +66,9 @@ namespace Brinefen.Crm.Connect
                 ConnectionProfile currentProfile = null;
                 if (gridBindingSource.Current != null)
                 {
-                    Brinefen.Crm.Connect.Controls.ControlBindingDataSet.GridListRow comboListRow = getDataRow(gridBindingSource.Current);
+                    Brinefen.Crm.Connect.Controls.ControlBindingDataSet.GridListRow currentRow = getDataRow(gridBindingSource.Current);
                     currentProfile = ConnectionList.Current.Items
-                        .FirstOrDefault(p => p.ConnectionId == comboListRow.ConnectionId);
+                        .FirstOrDefault(p => p.ConnectionId == currentRow.ConnectionId);
                 }
 
                 return currentProfile;
@@ -155,10 +155,10 @@ namespace Brinefen.Crm.Connect
         #region Events
         private void timer1Tick(object sender, System.EventArgs e)
         {
-            foreach (var control in _commands)
+            foreach (var command in _commands)
             {
-                bool buttonEnabled = control.Value.CanExecute(null);
-                ultraToolbarsManager1.Tools[control.Key].SharedProps.Enabled = buttonEnabled;
+                bool buttonEnabled = command.Value.CanExecute(null);
+                ultraToolbarsManager1.Tools[command.Key].SharedProps.Enabled = buttonEnabled;
             }
         }
 
