@@ -13,8 +13,8 @@ namespace Brinefen.Crm.Connect
     public class LiveIdConnectionControl : UserControl, ICrmConnectionControl
     {
         private readonly ErrorProviderCollection _errorProviders;
-        private string _textDevicePassword;
-        private string _textDeviceId;
+        private string _devicePassword;
+        private string _deviceId;
         System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraButton btnConnectDiscovery;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor textWebApplicationUrl;
@@ -34,13 +34,13 @@ namespace Brinefen.Crm.Connect
             _errorProviders = new ErrorProviderCollection(this);
             // These device values go into every connection string built here until
             // SetCrmConnectionString replaces them.
-            _textDeviceId = "123456789012345";
-            _textDevicePassword = "0123456789ABCDEF";
+            _deviceId = "123456789012345";
+            _devicePassword = "0123456789ABCDEF";
         }
 
         CrmConnectionInfo2016 ICrmConnectionControl.GetCrmConnectionString()
         {
-            return new CrmConnectionOffice365(textWebApplicationUrl.Text, textUsername.Text, textPassword.Text, _textDeviceId, _textDevicePassword);
+            return new CrmConnectionOffice365(textWebApplicationUrl.Text, textUsername.Text, textPassword.Text, _deviceId, _devicePassword);
         }
 
         void ICrmConnectionControl.SetCrmConnectionString(CrmConnectionInfo2016 value)
@@ -52,8 +52,8 @@ namespace Brinefen.Crm.Connect
             textPassword.Text = connInfo.Password;
             // Replaced even with null when the profile has no device keys, dropping the
             // constructor values.
-            _textDeviceId = connInfo.DeviceId;
-            _textDevicePassword = connInfo.DevicePassword;
+            _deviceId = connInfo.DeviceId;
+            _devicePassword = connInfo.DevicePassword;
             textWebApplicationUrl.Text = connInfo.ServerAddress;
         }
 
@@ -61,7 +61,7 @@ namespace Brinefen.Crm.Connect
         /// Uses the clear-text string because the service needs the real password. Failures appear
         /// as an error on the button, not as an exception.
         /// </summary>
-        private void btnConnect(object sender, EventArgs e)
+        private void btnConnectDiscoveryClick(object sender, EventArgs e)
         {
             _errorProviders.ClearAllErrors();
             try
@@ -123,7 +123,7 @@ namespace Brinefen.Crm.Connect
             this.btnConnectDiscovery.Size = new System.Drawing.Size(178, 23);
             this.btnConnectDiscovery.TabIndex = 1;
             this.btnConnectDiscovery.Text = "&Connect!";
-            this.btnConnectDiscovery.Click += new System.EventHandler(this.btnConnect);
+            this.btnConnectDiscovery.Click += new System.EventHandler(this.btnConnectDiscoveryClick);
             // 
             // textWebApplicationUrl
             // 
