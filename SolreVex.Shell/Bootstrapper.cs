@@ -11,7 +11,7 @@ using SolreVex.Shell.Properties;
 
 namespace SolreVex.Shell
 {
-  class Bootstrapper
+  partial class Bootstrapper
   {
     public void Run()
     {

@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace SolreVex.Shell
 {
-    static class Program
+    static partial class Program
     {
         private static readonly string _binFilepath = Assembly.GetExecutingAssembly().Location;
 

@@ -5,7 +5,7 @@ using SolreVex.Shell.Controls;
 
 namespace SolreVex.Shell
 {
-	public static class PublicFunc
+	public static partial class PublicFunc
 	{
 		/// <summary>
 		/// Display an unexpected situation dialog.

@@ -13,7 +13,7 @@ namespace SolreVex.Shell
 	using System.IO;
 	using Action = System.Action;
 
-	internal class Bootstrapper
+	internal partial class Bootstrapper
 	{
 		public void Run(string[] args)
 		{

@@ -6,7 +6,7 @@ namespace SolreVex.Shell
 	using System.Diagnostics.CodeAnalysis;
 
 	[SuppressMessage("Microsoft.StyleCop.CSharp.MaintainabilityRules", "SA1404:CodeAnalysisSuppressionMustHaveJustification", Justification = "Reviewed. Suppression is OK here.")]
-	public static class PublicFunc
+	public static partial class PublicFunc
 	{
 		/// <summary>
 		/// Shows the generic exception dialog with the specified exception.

@@ -6,7 +6,7 @@ namespace SolreVex.Shell
 	using Infragistics.Win;
 	using Infragistics.Win.AppStyling;
 
-	internal static class Program
+	internal static partial class Program
 	{
 		/// <summary>
 		/// The main entry point for the application.
