@@ -8,15 +8,15 @@ namespace SolreVex.Shell.Commands
     /// </summary>
     internal class ProjectCloseCommand : ICommand
     {
-        private readonly ShellViewModel _viewViewModel;
+        private readonly ShellViewModel _shellViewModel;
 
         /// <summary>
         ///     Closes the currently loaded Project.
         /// </summary>
-        /// <param name="viewViewModel">The <see cref="ShellViewModel" /> to use.</param>
-        public ProjectCloseCommand(ShellViewModel viewViewModel)
+        /// <param name="shellViewModel">The <see cref="ShellViewModel" /> to use.</param>
+        public ProjectCloseCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace SolreVex.Shell.Commands
         {
             // Execute does not check CanExecute itself, so callers rely on the command binding to
             // honour it.
-            _viewViewModel.CloseProject();
+            _shellViewModel.CloseProject();
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace SolreVex.Shell.Commands
         {
             // Closing is allowed only when a project is Connected or LoadedDisconnected. Every
             // other status, including Connecting, disables the command.
-            return _viewViewModel.ProjectLoadStatus == ProjectStatus.Connected ||
-                   _viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected;
+            return _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected ||
+                   _shellViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected;
         }
 
         /// <summary>

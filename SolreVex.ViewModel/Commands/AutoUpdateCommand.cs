@@ -13,17 +13,17 @@ namespace SolreVex.ViewModel.Commands
         /// Toggles the flag and writes the project file at once, so the choice persists without a
         /// separate save.
         /// </summary>
-        readonly ShellViewModel _viewViewModel;
-        public AutoPublishCommand(ShellViewModel viewViewModel)
+        readonly ShellViewModel _shellViewModel;
+        public AutoPublishCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
         #region ICommand Members
 
         public void Execute(object view)
         {
-            _viewViewModel.Project.Data.AutoPublish = !_viewViewModel.Project.Data.AutoPublish;
-            ProjectFileConfigurationProvider.Save(_viewViewModel.Project.Data);
+            _shellViewModel.Project.Data.AutoPublish = !_shellViewModel.Project.Data.AutoPublish;
+            ProjectFileConfigurationProvider.Save(_shellViewModel.Project.Data);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace SolreVex.ViewModel.Commands
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus != ProjectStatus.Closed);
+            return (_shellViewModel.ProjectLoadStatus != ProjectStatus.Closed);
         }
 
         public event EventHandler CanExecuteChanged;
@@ -48,18 +48,18 @@ namespace SolreVex.ViewModel.Commands
         /// Same pattern as AutoPublishCommand: the new AutoUpdate value is saved to the project
         /// file immediately after toggling.
         /// </summary>
-        readonly ShellViewModel _viewViewModel;
-        public AutoUpdateCommand(ShellViewModel viewViewModel)
+        readonly ShellViewModel _shellViewModel;
+        public AutoUpdateCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
         #region ICommand Members
 
         public void Execute(object view)
         {
-            _viewViewModel.Project.Data.AutoUpdate = !_viewViewModel.Project.Data.AutoUpdate;
-            ProjectFileConfigurationProvider.Save(_viewViewModel.Project.Data);
-            _viewViewModel.AutoUpdate = _viewViewModel.Project.Data.AutoUpdate;
+            _shellViewModel.Project.Data.AutoUpdate = !_shellViewModel.Project.Data.AutoUpdate;
+            ProjectFileConfigurationProvider.Save(_shellViewModel.Project.Data);
+            _shellViewModel.AutoUpdate = _shellViewModel.Project.Data.AutoUpdate;
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace SolreVex.ViewModel.Commands
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus != ProjectStatus.Closed);
+            return (_shellViewModel.ProjectLoadStatus != ProjectStatus.Closed);
         }
 
         public event EventHandler CanExecuteChanged;

@@ -11,10 +11,10 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class CrmConnectCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
-        public CrmConnectCommand(ShellViewModel viewViewModel)
+        readonly ShellViewModel _shellViewModel;
+        public CrmConnectCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
         #region ICommand Members
 
@@ -27,16 +27,16 @@ namespace SolreVex.ViewModel.Commands
             dlg.Initialize();
             // Preselects the profile matching the project's saved ConnectionId, or none when no
             // profile matches.
-            dlg.CurrentProfile = ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == _viewViewModel.Project.Data.ConnectionId);
+            dlg.CurrentProfile = ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == _shellViewModel.Project.Data.ConnectionId);
             DialogResult drt = dlg.ShowDialog();
             // Cancelling the dialog connects nothing.
-            if (drt == DialogResult.OK) _viewViewModel.Connect(dlg.CurrentProfile);
+            if (drt == DialogResult.OK) _shellViewModel.Connect(dlg.CurrentProfile);
             dlg.Dispose();
         }
 
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
+            return (_shellViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
         }
 
         public event EventHandler CanExecuteChanged;

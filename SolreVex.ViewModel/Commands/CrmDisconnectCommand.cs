@@ -8,10 +8,10 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class CrmDisconnectCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
-        public CrmDisconnectCommand(ShellViewModel viewViewModel)
+        readonly ShellViewModel _shellViewModel;
+        public CrmDisconnectCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
         #region ICommand Members
 
@@ -20,12 +20,12 @@ namespace SolreVex.ViewModel.Commands
         /// </summary>
         public void Execute(object view)
         {
-            _viewViewModel.Disconnect();
+            _shellViewModel.Disconnect();
         }
 
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected);
+            return (_shellViewModel.ProjectLoadStatus == ProjectStatus.Connected);
         }
 
         public event EventHandler CanExecuteChanged;

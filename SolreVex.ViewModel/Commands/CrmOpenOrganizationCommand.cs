@@ -9,10 +9,10 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class CrmOpenOrganizationCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
-        public CrmOpenOrganizationCommand(ShellViewModel viewViewModel)
+        readonly ShellViewModel _shellViewModel;
+        public CrmOpenOrganizationCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
         #region ICommand Members
 
@@ -21,12 +21,12 @@ namespace SolreVex.ViewModel.Commands
         /// </summary>
         public void Execute(object view)
         {
-            PublicFunc.RunProcess("IExplore", _viewViewModel.GetOrganizationUrl(), ProcessWindowStyle.Normal);
+            PublicFunc.RunProcess("IExplore", _shellViewModel.GetOrganizationUrl(), ProcessWindowStyle.Normal);
         }
 
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected);
+            return (_shellViewModel.ProjectLoadStatus == ProjectStatus.Connected);
         }
 
         public event EventHandler CanExecuteChanged;

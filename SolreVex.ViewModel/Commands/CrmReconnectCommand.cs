@@ -10,10 +10,10 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class CrmReconnectCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
-        public CrmReconnectCommand(ShellViewModel viewViewModel)
+        readonly ShellViewModel _shellViewModel;
+        public CrmReconnectCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
         #region ICommand Members
 
@@ -22,14 +22,14 @@ namespace SolreVex.ViewModel.Commands
         /// </summary>
         public void Execute(object view)
         {
-            _viewViewModel.Reconnect();
+            _shellViewModel.Reconnect();
         }
 
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected ||
-                    _viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected) &&
-                   ConnectionList.Current.Items.Any(p => p.ConnectionId == _viewViewModel.Project.Data.ConnectionId);
+            return (_shellViewModel.ProjectLoadStatus == ProjectStatus.Connected ||
+                    _shellViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected) &&
+                   ConnectionList.Current.Items.Any(p => p.ConnectionId == _shellViewModel.Project.Data.ConnectionId);
         }
 
         public event EventHandler CanExecuteChanged;

@@ -9,18 +9,18 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class EditProjectXmlCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
+        readonly ShellViewModel _shellViewModel;
 
-        public EditProjectXmlCommand(ShellViewModel viewViewModel)
+        public EditProjectXmlCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
 
         #region ICommand Members
 
         public void Execute(object parameter)
         {
-            String program = _viewViewModel.ApplicationConfig.Editor;
+            String program = _shellViewModel.ApplicationConfig.Editor;
             // Falls back to Notepad when the configured editor path does not exist.
             if (!File.Exists(program))
             {
@@ -28,12 +28,12 @@ namespace SolreVex.ViewModel.Commands
             }
             // The path is quoted so spaces do not split it into several arguments.
             PublicFunc.RunProcess(program,
-                "\"" + _viewViewModel.Project.Data.FilePath + "\"");
+                "\"" + _shellViewModel.Project.Data.FilePath + "\"");
         }
 
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected || _viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
+            return (_shellViewModel.ProjectLoadStatus == ProjectStatus.Connected || _shellViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
             
         }
 

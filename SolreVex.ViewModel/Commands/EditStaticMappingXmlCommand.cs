@@ -9,18 +9,18 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class EditStaticMappingXmlCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
+        readonly ShellViewModel _shellViewModel;
 
-        public EditStaticMappingXmlCommand(ShellViewModel viewViewModel)
+        public EditStaticMappingXmlCommand(ShellViewModel shellViewModel)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
         }
 
         #region ICommand Members
 
         public void Execute(object parameter)
         {
-            String program = _viewViewModel.ApplicationConfig.Editor;
+            String program = _shellViewModel.ApplicationConfig.Editor;
             // Falls back to Notepad when the configured editor path does not exist.
             if (!File.Exists(program))
             {
@@ -28,13 +28,13 @@ namespace SolreVex.ViewModel.Commands
             }
             // The path is quoted so a path with spaces reaches the editor as one argument.
             PublicFunc.RunProcess(program,
-                "\"" + _viewViewModel.Project.StaticMappingFilePath + "\"");
+                "\"" + _shellViewModel.Project.StaticMappingFilePath + "\"");
         }
 
         public bool CanExecute(object parameter)
         {
-            return _viewViewModel.Project != null && !string.IsNullOrEmpty(_viewViewModel.Project.StaticMappingFilePath) &&
-                (_viewViewModel.ProjectLoadStatus == ProjectStatus.Connected || _viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
+            return _shellViewModel.Project != null && !string.IsNullOrEmpty(_shellViewModel.Project.StaticMappingFilePath) &&
+                (_shellViewModel.ProjectLoadStatus == ProjectStatus.Connected || _shellViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected);
         }
 
         public event EventHandler CanExecuteChanged;

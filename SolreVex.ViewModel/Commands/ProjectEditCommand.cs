@@ -10,11 +10,11 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class ProjectEditCommand : ICommand
     {
-        readonly ShellViewModel _viewViewModel;
+        readonly ShellViewModel _shellViewModel;
         readonly string _viewName;
-        public ProjectEditCommand(ShellViewModel viewViewModel, string viewName)
+        public ProjectEditCommand(ShellViewModel shellViewModel, string viewName)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
             _viewName = viewName;
         }
         #region ICommand Members
@@ -28,13 +28,13 @@ namespace SolreVex.ViewModel.Commands
             System.Windows.Forms.MessageBox.Show("Project setting changes will become active after re-opening the project!",
                             "Project Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // The view edits the project's own data, which is then written to disk.
-            if (!new ProjectConfigurationViewModel(_viewViewModel.Project.Data).EditInView(_viewName)) return;
-            ProjectFileConfigurationProvider.Save(_viewViewModel.Project.Data);
+            if (!new ProjectConfigurationViewModel(_shellViewModel.Project.Data).EditInView(_viewName)) return;
+            ProjectFileConfigurationProvider.Save(_shellViewModel.Project.Data);
         }
 
         public bool CanExecute(object parameter)
         {
-            return (_viewViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected || _viewViewModel.ProjectLoadStatus == ProjectStatus.Connected);
+            return (_shellViewModel.ProjectLoadStatus == ProjectStatus.LoadedDisconnected || _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected);
         }
 
         public event EventHandler CanExecuteChanged;

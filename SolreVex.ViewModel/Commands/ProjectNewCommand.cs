@@ -13,17 +13,17 @@ namespace SolreVex.ViewModel.Commands
     /// </summary>
     public class ProjectNewCommand : ICommand
     {
-        private readonly ShellViewModel _viewViewModel;
+        private readonly ShellViewModel _shellViewModel;
         private readonly string _viewName;
 
         /// <summary>
         ///     Produces a new project file.
         /// </summary>
-        /// <param name="viewViewModel">The <see cref="ShellViewModel" /> to use.</param>
+        /// <param name="shellViewModel">The <see cref="ShellViewModel" /> to use.</param>
         /// <param name="viewName">Contract name of the project-settings view.</param>
-        public ProjectNewCommand(ShellViewModel viewViewModel, string viewName)
+        public ProjectNewCommand(ShellViewModel shellViewModel, string viewName)
         {
-            _viewViewModel = viewViewModel;
+            _shellViewModel = shellViewModel;
             _viewName = viewName;
         }
 
@@ -75,9 +75,9 @@ namespace SolreVex.ViewModel.Commands
                 // written.
                 ProjectFileConfigurationProvider.Save(newConfig, fileName);
 
-                _viewViewModel.CloseProject();
+                _shellViewModel.CloseProject();
 
-                _viewViewModel.OpenProjectFromFile(fileName);
+                _shellViewModel.OpenProjectFromFile(fileName);
             }
         }
 
@@ -88,7 +88,7 @@ namespace SolreVex.ViewModel.Commands
         /// <returns></returns>
         public bool CanExecute(object parameter)
         {
-            return _viewViewModel.ProjectLoadStatus != ProjectStatus.Connecting;
+            return _shellViewModel.ProjectLoadStatus != ProjectStatus.Connecting;
         }
 
         /// <summary>
