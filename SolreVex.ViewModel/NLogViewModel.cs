@@ -5,8 +5,8 @@ using Brinefen.Core.WinForm;
 namespace SolreVex.ViewModel
 {
     /// <summary>
-    /// Feeds the log pane with the lines that NLog hands to 002's NLogTarget. Lines arrive on
-    /// thread-pool threads; the view marshals them to its own thread.
+    /// Feeds the log pane with the lines that NLog hands to Brinefen.Core's NLogTarget. Lines
+    /// arrive on thread-pool threads; the view marshals them to its own thread.
     /// </summary>
     public class NLogViewModel : IViewModel
     {
