@@ -102,11 +102,9 @@ namespace SolreVex.Shell
                     }
                     break;
                 case ProjectStatus.Connected:
-                    var connString = args.Project.Data.ConnectionString;
-                    var crmConnString = new CrmConnectionString(connString);
+                    var crmConnString = new CrmConnectionString(args.Project.Data.ConnectionString);
                     // Only the server part of the connection string is shown.
-                    var cnnString = crmConnString.Server;
-                    ultraStatusBar1.Panels[1].Text = cnnString;
+                    ultraStatusBar1.Panels[1].Text = crmConnString.Server;
                     RibbonTabScript.Visible = true;
                     ultraToolbarsManager1.Ribbon.SelectedTab = RibbonTabScript;
                     break;

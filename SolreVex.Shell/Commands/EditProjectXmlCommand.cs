@@ -27,8 +27,7 @@ namespace SolreVex.Shell.Commands
                 editor = "Notepad.exe";
             }
             // Quoted so a project path containing spaces reaches the editor as one argument.
-            var projectConfigXml = "\"" + _viewModel.Project.Data.FilePath + "\"";
-            PublicFunc.RunProcess(editor, projectConfigXml);
+            PublicFunc.RunProcess(editor, "\"" + _viewModel.Project.Data.FilePath + "\"");
         }
 
         /// <summary>

@@ -27,12 +27,11 @@ namespace SolreVex.Shell.Commands
         public bool CanExecute(object parameter)
         {
             // Exit is blocked while a connection attempt is in progress (status Connecting).
-            bool canExecute = _shellModel.ProjectLoadStatus != Events.ProjectStatus.Connecting &&
-                              !_viewModel.SelectedItems.Any(
-                                  item =>
-                                      item.SyncStatus == FileSyncStatus.OutOfSync.ToString() &&
-                                      item.SyncStatus == FileSyncStatus.Synchronized.ToString());
-            return canExecute;
+            return _shellModel.ProjectLoadStatus != Events.ProjectStatus.Connecting &&
+                   !_viewModel.SelectedItems.Any(
+                       item =>
+                           item.SyncStatus == FileSyncStatus.OutOfSync.ToString() &&
+                           item.SyncStatus == FileSyncStatus.Synchronized.ToString());
         }
 
         public event EventHandler CanExecuteChanged;

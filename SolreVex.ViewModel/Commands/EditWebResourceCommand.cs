@@ -35,12 +35,10 @@ namespace SolreVex.ViewModel.Commands
             }
 
             //launch all files
-            var args = "";
-            // args is rebuilt each pass, so every process gets exactly one quoted file path.
+            // Every process gets exactly one quoted file path.
             foreach (var workspaceItem in items)
             {
-                args = "\"" + workspaceItem.FilePath + "\"";
-                PublicFunc.RunProcess(editor, args);
+                PublicFunc.RunProcess(editor, "\"" + workspaceItem.FilePath + "\"");
             }
         }
 
