@@ -28,9 +28,9 @@ namespace SolreVex.ViewModel.Commands
             // Preselects the profile matching the project's saved ConnectionId, or none when no
             // profile matches.
             dlg.CurrentProfile = ConnectionList.Current.Items.FirstOrDefault(p => p.ConnectionId == _shellViewModel.Project.Data.ConnectionId);
-            DialogResult drt = dlg.ShowDialog();
+            DialogResult result = dlg.ShowDialog();
             // Cancelling the dialog connects nothing.
-            if (drt == DialogResult.OK) _shellViewModel.Connect(dlg.CurrentProfile);
+            if (result == DialogResult.OK) _shellViewModel.Connect(dlg.CurrentProfile);
             dlg.Dispose();
         }
 
