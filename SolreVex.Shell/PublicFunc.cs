@@ -13,11 +13,11 @@ namespace SolreVex.Shell
 		/// <param name="ex">The raised exception.</param>
 		public static void DisplayUnexpectedApplicationTerminationDialog(Exception ex)
 		{
-			var uf = new ExceptionDialog2(ex,
-										  "Application terminated due to an unexpected situation!\r\nPlease contact support@vendor.example");
+			var exceptionDialog = new ExceptionDialog2(ex,
+													   "Application terminated due to an unexpected situation!\r\nPlease contact support@vendor.example");
 			// ShowDialog blocks until the user closes the dialog, so the exception is logged only
 			// afterwards.
-			uf.ShowDialog();
+			exceptionDialog.ShowDialog();
 			Trace.LogException(Trace.Default, ex);
 		}
 
@@ -36,14 +36,14 @@ namespace SolreVex.Shell
 		/// <param name="style">The display style of the window.</param>
 		public static void RunProcess(string fileName, string arguments, ProcessWindowStyle style)
 		{
-			var s = new ProcessStartInfo(fileName)
+			var info = new ProcessStartInfo(fileName)
 				{
 					Arguments = arguments,
 					WindowStyle = style
 				};
 			// Returns after launching without waiting for the program to exit; the returned
 			// Process is discarded.
-			Process.Start(s);
+			Process.Start(info);
 		}
 	}
 }

@@ -89,16 +89,16 @@ namespace SolreVex.Shell
                     ultraStatusBar1.Panels[2].Text = args.Project.ProjectName;
                     ultraToolbarsManager1.Ribbon.SelectedTab = RibbonTabProject;
                     RibbonTabScript.Visible = false;
-                    var state1 = (StateButtonTool)ultraToolbarsManager1.Tools["toolAutoUpdate"];
+                    var autoUpdate = (StateButtonTool)ultraToolbarsManager1.Tools["toolAutoUpdate"];
                     // InitializeChecked sets the state without raising ToolClick, so loading a
                     // project does not run the toggle commands.
-                    if (state1.Checked != _model.Project.Data.AutoUpdate) {
-                        state1.InitializeChecked(_model.Project.Data.AutoUpdate);
+                    if (autoUpdate.Checked != _model.Project.Data.AutoUpdate) {
+                        autoUpdate.InitializeChecked(_model.Project.Data.AutoUpdate);
                     }
 
-                    var state2 = (StateButtonTool)ultraToolbarsManager1.Tools["toolAutoPublish"];
-                    if (state2.Checked != _model.Project.Data.AutoPublish) {
-                        state2.InitializeChecked(_model.Project.Data.AutoPublish);
+                    var autoPublish = (StateButtonTool)ultraToolbarsManager1.Tools["toolAutoPublish"];
+                    if (autoPublish.Checked != _model.Project.Data.AutoPublish) {
+                        autoPublish.InitializeChecked(_model.Project.Data.AutoPublish);
                     }
                     break;
                 case ProjectStatus.Connected:

@@ -14,11 +14,11 @@ namespace SolreVex.Shell.Events
     [Export]
     public class ConnectionChangedEventArgs
     {
-        private readonly string _cns;
+        private readonly string _connectionStringClearText;
 
-        public ConnectionChangedEventArgs(string cns)
+        public ConnectionChangedEventArgs(string connectionStringClearText)
         {
-            _cns = cns;
+            _connectionStringClearText = connectionStringClearText;
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace SolreVex.Shell.Events
         /// </summary>
         public string ConnectionStringClearText
         {
-            get { return _cns; }
+            get { return _connectionStringClearText; }
         }
     }
 }
