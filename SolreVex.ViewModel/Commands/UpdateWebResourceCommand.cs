@@ -7,12 +7,12 @@ namespace SolreVex.ViewModel.Commands
 {
     public class UpdateWebResourceCommand : ICommand
     {
-        private readonly ShellViewModel _shellModel;
+        private readonly ShellViewModel _shellViewModel;
         private readonly WebResourceGridViewModel _viewModel;
 
-        public UpdateWebResourceCommand(ShellViewModel shellModel, WebResourceGridViewModel viewModel)
+        public UpdateWebResourceCommand(ShellViewModel shellViewModel, WebResourceGridViewModel viewModel)
         {
-            _shellModel = shellModel;
+            _shellViewModel = shellViewModel;
             _viewModel = viewModel;
         }
 
@@ -24,7 +24,7 @@ namespace SolreVex.ViewModel.Commands
             foreach (WorkspaceItem selectedItem in viewModelSelectedItems)
             {
                 // One upload per item. An exception from one item stops the remaining uploads.
-                _shellModel.Project.UpdateCrm(selectedItem);
+                _shellViewModel.Project.UpdateCrm(selectedItem);
             }
         }
 
@@ -33,7 +33,7 @@ namespace SolreVex.ViewModel.Commands
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            return _shellModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(isLocalChange);
+            return _shellViewModel.ProjectLoadStatus == ProjectStatus.Connected && _viewModel.SelectedItems.Any(isLocalChange);
         }
 
         static bool isLocalChange(WorkspaceItem item)
